@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+using CalvoTro.coreTest.Dto;
+using CalvoTro.coreTest.MS.Const;
+using CalvoTro.coreTest.ProAkademia.Data;
+
+namespace CalvoTro.coreTest.MS.Pollings.Dto
+{
+    /// <summary>
+    /// A public field set up empty.
+    /// </summary>
+    public class MsDictionaryDataDto : TaldanoBaseDto
+    {
+        public IList<MsDictionaryDto> Dictionaries = new List<MsDictionaryDto>();
+    }
+}

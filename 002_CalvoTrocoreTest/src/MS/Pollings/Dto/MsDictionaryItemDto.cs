@@ -1,0 +1,13 @@
+using CalvoTro.coreTest.Dto;
+using CalvoTro.coreTest.MS.Const;
+using CalvoTro.coreTest.ProAkademia.Data;
+
+namespace CalvoTro.coreTest.MS.Pollings.Dto
+{
+    /// <summary>
+    /// One dictionary entry with no fields of its own.
+    /// </summary>
+    public class MsDictionaryItemDto : TaldanoItemDto
+    {
+    }
+}

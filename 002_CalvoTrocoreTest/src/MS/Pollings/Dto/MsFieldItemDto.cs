@@ -1,0 +1,16 @@
+using CalvoTro.coreTest.Dto;
+using CalvoTro.coreTest.MS.Const;
+using CalvoTro.coreTest.ProAkademia.Data;
+
+namespace CalvoTro.coreTest.MS.Pollings.Dto
+{
+    /// <summary>
+    /// Selectable item on a field; Editable marks an item that allows free input.
+    /// </summary>
+    public class MsFieldItemDto : TaldanoBaseDto
+    {
+        public int SelectionKeyId { get; set; }
+
+        public bool Editable { get; set; }
+    }
+}

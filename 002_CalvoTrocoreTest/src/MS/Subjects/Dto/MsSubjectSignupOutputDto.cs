@@ -1,0 +1,13 @@
+using CalvoTro.coreTest.Dto;
+using CalvoTro.coreTest.ProAkademia.Subject.Dto;
+
+namespace CalvoTro.coreTest.MS.Subjects.Dto
+{
+    /// <summary>
+    /// Holds only the result message of a sign-up.
+    /// </summary>
+    public class MsSubjectSignupOutputDto : TaldanoBaseDto
+    {
+        public string Message { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace CalvoTro.coreTest.MultiTenancy.Payments
+{
+    /// <summary>
+    /// Base class for the result of executing a payment; each gateway supplies its own identifier.
+    /// </summary>
+    public abstract class ExecutePaymentResponse
+    {
+        /// <summary>
+        /// Zwraca specyficzne "id", które wykorzystywane jest w zewnętrznych komponentach.
+        /// </summary>
+        public abstract string GetId();
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Linq;
+using CalvoTro.coreTest.MS.Announcements.Dto;
+using CalvoTro.coreTest.MS.Const;
+using MobilnyStudent.Core.Enums;
+using MobilnyStudent.Core.Models.Inbox;
+
+namespace MobilnyStudent.ApiPa.Mappings
+{
+    /// <summary>
+    /// Maps announcements to inbox messages; an unknown priority or direction throws.
+    /// </summary>
+    public static class InboxMapper
+    {
+        public static Message MapFrom(MsAnnouncementDto dto)
+        {
+
+            return new Message {
+				Id = dto.Id,
+				Sender = dto.Name,
+				Subject = dto.Subject,
+				Body = dto.Text,
+				IsRead = dto.Readed,
+				Date = dto.Date,
+				Priority = MapFrom(dto.Priority),
+				SenderType = MapFrom(dto.Direction),
+				HasAttachments = dto.IsAttachment,
+				Attachments = dto.Attachments.Select(x => new Attachment {
+					Id = x.Id,
+					Name = x.Name,
+				})
+			};
+        }
+        /// <summary>
+        /// The single-attachment mapper includes the file bytes.
+        /// </summary>
+        public static Attachment MapFrom(MsAnnouncementAttachmentDto dto)
+        {
+            return new Attachment {
+				Id = dto.Id,
+				Name = dto.Name,
+                Content = dto.FileBytes,
+			};
+        }
+
+        /// <summary>
+        /// Medium maps to NORMAL, since the app has no medium level.
+        /// </summary>
+        private static MobilnyStudent.Core.Enums.Priority MapFrom(AnnouncementPriority priority)
+        {
+            return priority switch {
+                AnnouncementPriority.Low    => Priority.LOW,
+                AnnouncementPriority.Medium => Priority.NORMAL,
+                AnnouncementPriority.High   => Priority.HIGH,
+                _ => throw new InvalidCastException(),
+            };
+        }
+        /// <summary>
+        /// A message sent to oneself becomes OTHER.
+        /// </summary>
+        private static SenderType MapFrom(AnnouncementDirection direction)
+        {
+            return direction switch {
+                AnnouncementDirection.WorkerToMySelf => SenderType.DEAN_OFFICE,
+                AnnouncementDirection.MySelfToWorker => SenderType.ME,
+                AnnouncementDirection.MySelf         => SenderType.OTHER,
+                _ => throw new InvalidCastException(),
+            };
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MobilnyStudent.Mobile.Events;
+
+/// <summary>
+/// Signal with no data telling receivers to reload session data.
+/// </summary>
+public class SessionDataChangedEvent
+{
+}

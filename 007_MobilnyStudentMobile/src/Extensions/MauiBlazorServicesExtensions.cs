@@ -1,0 +1,11 @@
+namespace MobilnyStudent.Mobile.Extensions;
+
+public static class MauiBlazorServicesExtensions
+{
+    public static IServiceCollection AddBlazor(this IServiceCollection services)
+    {
+        services.AddMauiBlazorWebView();
+
+        return services;
+    }
+}

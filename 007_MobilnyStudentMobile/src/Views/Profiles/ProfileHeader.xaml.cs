@@ -1,0 +1,142 @@
+using CommunityToolkit.Maui.Converters;
+
+namespace MobilnyStudent.Mobile.Views.Profiles;
+
+public partial class ProfileHeader : ContentView
+{
+    /// <summary>
+    /// When this resolves to null the template hides the image and drops the avatar's negative top
+    /// margin.
+    /// </summary>
+    public static readonly BindableProperty UserBackgroundImageProperty = BindableProperty.Create(
+        nameof(UserBackgroundImage),
+        typeof(ImageSource),
+        typeof(ProfileHeader),
+        default(ImageSource)
+    );
+
+    public static readonly BindableProperty UserImageProperty = BindableProperty.Create(
+        nameof(UserImage),
+        typeof(ImageSource),
+        typeof(ProfileHeader),
+        default(ImageSource)
+    );
+
+    /// <summary>
+    /// Defaults to true, so a header with no background set still shows the placeholder picture
+    /// unless a page turns this off.
+    /// </summary>
+    public static readonly BindableProperty ShowUserBackgroundImagePlaceholderProperty =
+        BindableProperty.Create(
+            nameof(ShowUserBackgroundImagePlaceholder),
+            typeof(bool),
+            typeof(ProfileHeader),
+            true
+        );
+
+    public static readonly BindableProperty ShowUserImagePlaceholderProperty = BindableProperty.Create(
+        nameof(ShowUserImagePlaceholder),
+        typeof(bool),
+        typeof(ProfileHeader),
+        true
+    );
+
+    /// <summary>
+    /// The template always puts a space between prefix and name, so a null prefix yields a name
+    /// with one leading space.
+    /// </summary>
+    public static readonly BindableProperty FullNamePrefixProperty = BindableProperty.Create(
+        nameof(FullNamePrefix),
+        typeof(string),
+        typeof(ProfileHeader),
+        default(string)
+    );
+
+    public static readonly BindableProperty FullNameProperty = BindableProperty.Create(
+        nameof(FullName),
+        typeof(string),
+        typeof(ProfileHeader),
+        default(string)
+    );
+
+    public static readonly BindableProperty FullNameSuffixProperty = BindableProperty.Create(
+        nameof(FullNameSuffix),
+        typeof(string),
+        typeof(ProfileHeader),
+        default(string)
+    );
+
+    public ProfileHeader() => InitializeComponent();
+
+    public ImageSource UserBackgroundImage
+    {
+        get
+        {
+            var userBackgroundImage = (ImageSource)GetValue(UserBackgroundImageProperty);
+
+            // The placeholder is substituted only in this getter, so the stored bindable value
+            // stays null; a template binding reading the property sees the substitute, but the
+            // binding only refreshes when UserBackgroundImageProperty itself changes, not when
+            // ShowUserBackgroundImagePlaceholder does.
+            if (userBackgroundImage == default && ShowUserBackgroundImagePlaceholder)
+            {
+                userBackgroundImage = ImageSource.FromFile("profile_background.jpg");
+            }
+
+            return userBackgroundImage;
+        }
+        set => SetValue(UserBackgroundImageProperty, value);
+    }
+
+    public ImageSource UserImage
+    {
+        get
+        {
+            var userImage = (ImageSource)GetValue(UserImageProperty);
+
+            // Same rule as the background: a null avatar becomes the placeholder only while
+            // ShowUserImagePlaceholder is true; otherwise null is returned and the template hides
+            // the avatar.
+            if (userImage == default && ShowUserImagePlaceholder)
+            {
+                userImage = ImageSource.FromFile("avatar_placeholder.png");
+            }
+
+            return userImage;
+        }
+        set => SetValue(UserImageProperty, value);
+    }
+
+    public bool ShowUserBackgroundImagePlaceholder
+    {
+        get => (bool)GetValue(ShowUserBackgroundImagePlaceholderProperty);
+        set => SetValue(ShowUserBackgroundImagePlaceholderProperty, value);
+    }
+
+    public bool ShowUserImagePlaceholder
+    {
+        get => (bool)GetValue(ShowUserImagePlaceholderProperty);
+        set => SetValue(ShowUserImagePlaceholderProperty, value);
+    }
+
+    public string FullNamePrefix
+    {
+        get => (string)GetValue(FullNamePrefixProperty);
+        set => SetValue(FullNamePrefixProperty, value);
+    }
+
+    public string FullName
+    {
+        get => (string)GetValue(FullNameProperty);
+        set => SetValue(FullNameProperty, value);
+    }
+
+    /// <summary>
+    /// The suffix line is hidden when this is null or empty.
+    /// </summary>
+    public string FullNameSuffix
+    {
+        get => (string)GetValue(FullNameSuffixProperty);
+        set => SetValue(FullNameSuffixProperty, value);
+    }
+}

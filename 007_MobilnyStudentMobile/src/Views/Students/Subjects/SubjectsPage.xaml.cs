@@ -1,0 +1,13 @@
+using CommunityToolkit.Maui.Views;
+using MobilnyStudent.Core.Models.Students.Subjects;
+using MobilnyStudent.Mobile.ViewModels.Students.Subjects;
+
+namespace MobilnyStudent.Mobile.Views.Students.Subjects;
+
+public partial class SubjectsPage : ContentPageBase
+{    
+    public SubjectsPage(SubjectsPageModel pageModel) : base(pageModel)
+    {
+        InitializeComponent();
+    }
+}
