@@ -4,7 +4,6 @@ using Abp.Dependency;
 using CalvoTro.coreTest.Dto;
 using CalvoTro.coreTest.Dto.Student;
 using CalvoTro.coreTest.MS.Schedule.Dto;
-using CalvoTro.coreTest.MS.Student.Dto;
 
 namespace CalvoTro.coreTest.MS.Schedule
 {

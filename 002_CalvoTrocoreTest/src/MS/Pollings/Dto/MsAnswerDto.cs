@@ -1,6 +1,4 @@
 using CalvoTro.coreTest.Dto;
-using CalvoTro.coreTest.ProAkademia.Data;
-using CalvoTro.coreTest.ProAkademia.Polling.DTO;
 
 using Newtonsoft.Json;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using CalvoTro.coreTest.Dto;
 using CalvoTro.coreTest.MS.Login.Dto;
-using CalvoTro.coreTest.ProAkademia.Polling.DTO;
 
 namespace CalvoTro.coreTest.MS.Pollings.Dto
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using CalvoTro.coreTest.Dto;
-using CalvoTro.coreTest.ProAkademia.Polling.DTO;
 
 namespace CalvoTro.coreTest.MS.Pollings.Dto
 {

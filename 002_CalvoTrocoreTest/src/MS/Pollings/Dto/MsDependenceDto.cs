@@ -1,7 +1,5 @@
 using CalvoTro.coreTest.Dto;
 using CalvoTro.coreTest.MS.Const;
-using CalvoTro.coreTest.ProAkademia.Data;
-using CalvoTro.coreTest.ProAkademia.Polling.DTO;
 
 namespace CalvoTro.coreTest.MS.Pollings.Dto
 {

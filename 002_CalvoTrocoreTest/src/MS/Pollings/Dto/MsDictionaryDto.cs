@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using CalvoTro.coreTest.Dto;
 using CalvoTro.coreTest.MS.Const;
-using CalvoTro.coreTest.ProAkademia.Data;
 
 namespace CalvoTro.coreTest.MS.Pollings.Dto
 {

@@ -1,6 +1,5 @@
 using CalvoTro.coreTest.Dto;
 using CalvoTro.coreTest.MS.Const;
-using CalvoTro.coreTest.ProAkademia.Data;
 
 namespace CalvoTro.coreTest.MS.Pollings.Dto
 {

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 
 using CalvoTro.coreTest.Dto;
 using CalvoTro.coreTest.MS.Const;
-using CalvoTro.coreTest.ProAkademia.Data;
-using CalvoTro.coreTest.ProAkademia.Polling.DTO;
 
 namespace CalvoTro.coreTest.MS.Pollings.Dto
 {

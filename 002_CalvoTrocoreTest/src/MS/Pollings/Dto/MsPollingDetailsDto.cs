@@ -12,9 +12,9 @@ namespace CalvoTro.coreTest.MS.Pollings.Dto
         public PollingViewType ViewType { get; set; }
 
         /// <summary>
-        /// A new instance starts in the EXECUTE state unless the sender sets another.
+        /// A new instance starts opened (being filled in) unless the sender sets another.
         /// </summary>
-        public PollingState State { get; set; } = PollingState.EXECUTE;
+        public PollingState State { get; set; } = PollingState.Opened;
 
         public MsSchemeDataDto Scheme { get; set; } = new MsSchemeDataDto();
         public MsDictionaryDataDto Dictionaries { get; set; } = new MsDictionaryDataDto();

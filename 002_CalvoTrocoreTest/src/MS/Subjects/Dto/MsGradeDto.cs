@@ -29,6 +29,6 @@ namespace CalvoTro.coreTest.MS.Subjects.Dto
         public DateTime? Date { get; set; }
 
         [JsonIgnore]
-        public bool PassingGrade => GradeColorType == MsColorType.successLight;
+        public bool PassingGrade => GradeColorType == MsColorType.Green;
     }
 }

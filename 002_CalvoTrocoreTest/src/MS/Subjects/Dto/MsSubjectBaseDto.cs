@@ -26,7 +26,7 @@ namespace CalvoTro.coreTest.MS.Subjects.Dto
 
         public SubjectsViewType SubjectsView { get; set; }
 
-        public bool IsModule => SubjectsView == SubjectsViewType.Module;
+        public bool IsModule => SubjectsView == SubjectsViewType.Modul;
 
         public SignUpAction? SignUpAction { get; set; }
 

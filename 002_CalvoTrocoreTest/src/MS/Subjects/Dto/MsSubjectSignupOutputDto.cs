@@ -1,5 +1,4 @@
 using CalvoTro.coreTest.Dto;
-using CalvoTro.coreTest.ProAkademia.Subject.Dto;
 
 namespace CalvoTro.coreTest.MS.Subjects.Dto
 {
