@@ -10,6 +10,7 @@ namespace MobilnyStudent.Core.Models.Dashboard
     /// </summary>
     public class DashboardFinances
     {
+        public int Id { get; set; }
         public string AccountNumber { get; set; }
         public string BalanceString { get; set; }
         public Money Balance { get; set; }

@@ -5,7 +5,7 @@ namespace MobilnyStudent.Core.Models.Session
     /// <summary>
     /// Logged-in user with credentials, tokens and summary counts.
     /// </summary>
-    public class User
+    public record User
     {
         public string Username { get; set; }
         /// <summary>

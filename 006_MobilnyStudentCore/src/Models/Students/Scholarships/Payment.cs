@@ -14,5 +14,6 @@ namespace MobilnyStudent.Core.Models.Students.Scholarships
         public string Amount { get; set; }
         public DateTime Date { get; set; }
         public string Status { get; set; }
+        public string StatusString => Status;
     }
 }
