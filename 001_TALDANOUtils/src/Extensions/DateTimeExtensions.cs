@@ -51,8 +51,8 @@ namespace TALDANO.Utils.Extensions
                 return true;
             if (date.Month == 12 && date.Day == 26)
                 return true;
-            // Easter is at midnight and the comparisons below include the time. Movable holidays
-            // match only for dates whose time part is zero.
+            // Easter is at midnight, so movable holidays are compared by the date alone.
+            date = date.Date;
             DateTime pask = Helpers.DateHelper.GetEaster(date);
             if (date == pask)
                 return true;

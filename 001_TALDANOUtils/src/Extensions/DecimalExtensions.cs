@@ -137,8 +137,7 @@ namespace TALDANO.Utils.Extensions
             }
             else if (precision == 0)
             {
-                // Precision 0 rounds away from zero like RoundUp: 1.2 gives 2.
-                return Math.Sign(value) * decimal.Ceiling(Math.Abs(value));
+                return Math.Round(value, MidpointRounding.AwayFromZero);
             }
             else if (precision < 0)
             {
@@ -148,7 +147,7 @@ namespace TALDANO.Utils.Extensions
 
                 decimal result;
 
-                if (FirstDigitAfterDot(before - integerPart, expPrecision) >= 5 && value > 0)
+                if (FirstDigitAfterDot(integerPart / expPrecision, 1) >= 5)
                     result = decimal.Ceiling(integerPart / expPrecision) * expPrecision;
                 else
                     result = decimal.Floor(integerPart / expPrecision) * expPrecision;

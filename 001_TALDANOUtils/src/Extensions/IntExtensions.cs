@@ -61,9 +61,7 @@ namespace TALDANO.Utils.Extensions
         public static int KonwertujMinutyNaRoboczoMinuty(this int czas, int dobaGodziny = 24)
         {
             int tabela = 0;
-            // Integer division keeps this at 1440 only when dobaGodziny divides 24. Above 24 it
-            // becomes 0 and the division below throws.
-            int minutNaDzien = (24 / dobaGodziny) * 60 * dobaGodziny;
+            int minutNaDzien = 24 * 60;
 
             int dni = czas / minutNaDzien; // ilosc dni
 

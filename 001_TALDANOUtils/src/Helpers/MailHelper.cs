@@ -77,14 +77,14 @@ namespace TALDANO.Utils.Helpers
             string output = string.Empty;
 
             int i = atIndex - 1;
-            // A quoted local part runs from the first '"' in the whole text up to the '@', quotes
-            // included.
+            // A quoted local part runs from the nearest '"' before the closing one up to the '@',
+            // quotes included.
             if (textWithEmailAddress[i] == '"')
             {
-                int quoteMarkIndex = textWithEmailAddress.IndexOf('"');
+                int quoteMarkIndex = textWithEmailAddress.Substring(0, i).LastIndexOf('"');
                 // When the only quote is the one just before '@', there is no opening quote and
                 // the result is empty.
-                if (quoteMarkIndex == i)
+                if (quoteMarkIndex == -1)
                     return string.Empty;
 
                 output = textWithEmailAddress.Substring(quoteMarkIndex, i - quoteMarkIndex + 1);
@@ -94,11 +94,10 @@ namespace TALDANO.Utils.Helpers
                 for (i = atIndex - 1; i >= 0; i--)
                 {
                     char c = textWithEmailAddress[i];
-                    // A parenthesized comment before '@' is kept, taken from the first '(' in the
-                    // text.
+                    // A parenthesized comment before '@' is kept, taken from its own '('.
                     if (c == ')')
                     {
-                        int openIndex = textWithEmailAddress.IndexOf('(');
+                        int openIndex = textWithEmailAddress.LastIndexOf('(', i);
 
                         if (openIndex == -1 || openIndex > atIndex)
                             break;

@@ -31,7 +31,7 @@ namespace TALDANO.Utils.ValueConverters
                     $@"Nieprawidłowy typ danych dla konwertera {type}. Oczekiwano {typeof(string)} jest {value?.GetType()}.");
             }
 
-            var array = value.Split(',');
+            var array = value.Split(',', StringSplitOptions.RemoveEmptyEntries);
             List<TEnum> eList = new List<TEnum>();
             foreach (var item in array)
             {
