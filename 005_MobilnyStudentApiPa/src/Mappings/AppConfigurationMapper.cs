@@ -168,7 +168,7 @@ public static class AppConfigurationMapper
                 {
                     IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowBuildings)
                 },
-                DefaultSchedule = personType == MsPersonType.Student ? dto.GetDefaultScheduleType() : ScheduleType.WholeDay,
+                DefaultSchedule = personType == MsPersonType.Student ? dto.GetDefaultScheduleType() : ScheduleType.Lecturer,
                 NoEventsImage = dto.GetImage(MsConf.ClassScheduleNoEventsImage),
                 ShowLecturerScheduleButton = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowLecturerSchedule) : dto.Get<bool>(MsConf.ShowClassScheduleLecturerSchedule),
                 ShowSubjectScheduleButton = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowSubjectScheduleSchedule),
@@ -282,9 +282,9 @@ public static class AppConfigurationMapper
     }
     
     /// <summary>
-    /// Only a stored value of exactly 114 selects Custom. Any other number, or a missing or
-    /// unparsable setting (read as 0), gives WholeDay.
+    /// Only a stored value of exactly 114 selects the student's groups' schedule. Any other number,
+    /// or a missing or unparsable setting (read as 0), gives the student's own schedule.
     /// </summary>
     private static ScheduleType GetDefaultScheduleType(this MsConfigurationDto dto) =>
-        dto.Get<int>(MsConf.ClassScheduleDefaultType) == 114 ? ScheduleType.Custom : ScheduleType.WholeDay;
+        dto.Get<int>(MsConf.ClassScheduleDefaultType) == 114 ? ScheduleType.GroupsForStudent : ScheduleType.Student;
 }

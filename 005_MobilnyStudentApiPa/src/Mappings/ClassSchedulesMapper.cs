@@ -37,11 +37,11 @@ namespace MobilnyStudent.ApiPa.Mappings
         }
 
         /// <summary>
-        /// The return relies on an implicit conversion from ScheduleType to MsScheduleType.
+        /// Maps by name; both enums hold the same members.
         /// </summary>
         public static MsScheduleType MapFrom(ScheduleType type)
         {
-            return type;
+            return Enum.Parse<MsScheduleType>(type.ToString());
         }
 
         /// <summary>
@@ -61,7 +61,6 @@ namespace MobilnyStudent.ApiPa.Mappings
                 Label = dto.LabelText,
                 Comments = dto.Comments,
                 Type = new ClassScheduleEvent.ClassScheduleEventType {
-                    Type = dto.ScheduleIncidentType,
                     Name = dto.ScheduleIncident,
                     ColorHex = dto.ScheduleIncidentColor,
                 },
@@ -93,7 +92,6 @@ namespace MobilnyStudent.ApiPa.Mappings
                 Label = dto.LabelComments,
                 Location = dto.Location,
                 Type = new ClassScheduleEvent.ClassScheduleEventType {
-                    Type = dto.ScheduleIncidentType,
                     Name = dto.ScheduleIncident,
                     ColorHex = dto.ScheduleIncidentColor,
                 },

@@ -46,10 +46,10 @@ namespace MobilnyStudent.ApiPa.Mappings
         public static ChargeState MapFrom(CalvoTro.coreTest.MS.Const.ChargeState dto)
         {
             return dto switch {
-                CalvoTro.coreTest.MS.Const.ChargeState.Arrears => ChargeState.Arrears,
-                CalvoTro.coreTest.MS.Const.ChargeState.Sum     => ChargeState.Sum,
-                CalvoTro.coreTest.MS.Const.ChargeState.OverDue => ChargeState.OverDue,
-                CalvoTro.coreTest.MS.Const.ChargeState.Current => ChargeState.Current,
+                CalvoTro.coreTest.MS.Const.ChargeState.Unpaid   => ChargeState.Unpaid,
+                CalvoTro.coreTest.MS.Const.ChargeState.Paid     => ChargeState.Paid,
+                CalvoTro.coreTest.MS.Const.ChargeState.Overpaid => ChargeState.Excess,
+                CalvoTro.coreTest.MS.Const.ChargeState.ToPaid   => ChargeState.Surcharge,
 				_ => throw new InvalidCastException(),
             };
         }

@@ -43,11 +43,13 @@ namespace MobilnyStudent.ApiPa.Mappings
         public static MlegitymacjaStatus MapFrom(MLegStatusUzytk status)
         {
             return status switch {
-                MLegStatusUzytk.New             => MlegitymacjaStatus.New,
-                MLegStatusUzytk.MLegConfirmed   => MlegitymacjaStatus.MLegConfirmed,
-                MLegStatusUzytk.ConfirmedByUser => MlegitymacjaStatus.ConfirmedByUser,
-                MLegStatusUzytk.Active          => MlegitymacjaStatus.Active,
-                MLegStatusUzytk.Revoked         => MlegitymacjaStatus.Revoked,
+                MLegStatusUzytk.New             => MlegitymacjaStatus.InProgress,
+                MLegStatusUzytk.MLegConfirmed   => MlegitymacjaStatus.InProgress,
+                MLegStatusUzytk.ConfirmedByUser => MlegitymacjaStatus.InProgress,
+                MLegStatusUzytk.Ready           => MlegitymacjaStatus.Ready,
+                MLegStatusUzytk.Active          => MlegitymacjaStatus.Ready,
+                MLegStatusUzytk.Invalidated     => MlegitymacjaStatus.Invalidated,
+                MLegStatusUzytk.Revoked         => MlegitymacjaStatus.Invalidated,
                 _ => throw new InvalidCastException(),
             };
         }

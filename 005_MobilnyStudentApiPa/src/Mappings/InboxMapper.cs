@@ -44,26 +44,26 @@ namespace MobilnyStudent.ApiPa.Mappings
         }
 
         /// <summary>
-        /// Medium maps to NORMAL, since the app has no medium level.
+        /// Maps by name: the two enums number the levels in opposite order.
         /// </summary>
         private static MobilnyStudent.Core.Enums.Priority MapFrom(AnnouncementPriority priority)
         {
             return priority switch {
-                AnnouncementPriority.Low    => Priority.LOW,
-                AnnouncementPriority.Medium => Priority.NORMAL,
-                AnnouncementPriority.High   => Priority.HIGH,
+                AnnouncementPriority.Low    => Priority.Low,
+                AnnouncementPriority.Medium => Priority.Medium,
+                AnnouncementPriority.High   => Priority.High,
                 _ => throw new InvalidCastException(),
             };
         }
         /// <summary>
-        /// A message sent to oneself becomes OTHER.
+        /// A message from the school's staff comes from the deanery.
         /// </summary>
         private static SenderType MapFrom(AnnouncementDirection direction)
         {
             return direction switch {
-                AnnouncementDirection.WorkerToMySelf => SenderType.DEAN_OFFICE,
-                AnnouncementDirection.MySelfToWorker => SenderType.ME,
-                AnnouncementDirection.MySelf         => SenderType.OTHER,
+                AnnouncementDirection.FromSchool   => SenderType.Deanery,
+                AnnouncementDirection.FromStudent  => SenderType.Student,
+                AnnouncementDirection.FromLecturer => SenderType.Lecturer,
                 _ => throw new InvalidCastException(),
             };
         }

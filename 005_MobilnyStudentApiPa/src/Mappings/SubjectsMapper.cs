@@ -19,16 +19,16 @@ namespace MobilnyStudent.ApiPa.Mappings
         /// </summary>
         public static SubjectSemester MapFrom(CTS.MsSubjectsSemesterDto dto)
         {
-            // Any state colour other than Red or Green, including unset values, shows as White.
+            // Red marks a closed semester (Z), Green one in progress (W); any other colour reads as P.
             var sem = new SubjectSemester()
             {
                 Id = dto.Id,
                 Semester =  new Semester() { Id = dto.Id, Name = dto.Name, Number = dto.Number },
                 Subjects = dto.Subjects.Select(MapFrom),
                 SemesterState = dto.State,
-                SemesterStateType = dto.StateColor == CTC.MsColorType.Red ? SemesterStateType.Red :
-                                    dto.StateColor == CTC.MsColorType.Green ? SemesterStateType.Green :
-                                    SemesterStateType.White,
+                SemesterStateType = dto.StateColor == CTC.MsColorType.Red ? SemesterStateType.Z :
+                                    dto.StateColor == CTC.MsColorType.Green ? SemesterStateType.W :
+                                    SemesterStateType.P,
                 Type = dto.SubjectsView,
                 SessionFrom = dto.SessionFrom,
                 SessionTo = dto.SessionTo,

@@ -43,10 +43,10 @@ public static class GetSummary
             _memoryCache.TryGetValue(cacheKey, out FinancesState? result);
 
             // The student id fills both Id and IdLoggedPersonType, and the charge type is always
-            // Standard.
+            // Normal.
             var requestDto = new MsFinancesDataRequestDto()
             {
-                ChargeType = ChargeType.Standard,
+                ChargeType = ChargeType.Normal,
                 Id = request.StudId,
                 IdLoggedPersonType = request.StudId
             };
