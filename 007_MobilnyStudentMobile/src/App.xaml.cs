@@ -107,7 +107,7 @@ namespace MobilnyStudent.Mobile
                 _logger.LogTrace("[FirebaseCloudMessaging] NotificationReceived: {Title} {Body}", e.Notification.Title, e.Notification.Body);
                 // Count only inbox pushes while a user is signed in; a missing or unparsable
                 // pushType yields null and is ignored.
-                if (GetNotificationType(e.Notification) == MsPushType.Inbox && sessionWrapper.User?.Id != null)
+                if (GetNotificationType(e.Notification) == MsPushType.Announcements && sessionWrapper.User?.Id != null)
                 {
                     sessionWrapper.InboxUnreadCount++;
                     messenger.Send(new InboxUnreadCountChangedEvent());

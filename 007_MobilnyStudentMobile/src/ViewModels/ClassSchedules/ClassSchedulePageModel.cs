@@ -65,8 +65,8 @@ public partial class ClassSchedulePageModel : ViewModelBase
 			// Without a navigation argument, falls back to the user's own timetable: student
 			// classes for students, lecturer reservations for everyone else.
 			ScheduleRequest = id ?? new ClassScheduleRequest(user.Id!.Value, user.PersonType == Core.Models.Session.PersonType.Student
-				? ScheduleType.StudentClasses
-				: ScheduleType.ReservationsForLecturerClass, user.Id.Value, user.PersonType);
+				? ScheduleType.Student
+				: ScheduleType.Lecturer, user.Id.Value, user.PersonType);
 			// The month must load before the day, because the day filter reads Events; reversed,
 			// DayEvents would stay empty.
 			await LoadEventsForMonthCommand.ExecuteAsync(SelectedDate);

@@ -41,12 +41,12 @@ public partial class ClassSchedulesPageModel : ViewModelBase
 			if (Session.FeatureManager.IsEnabled("ScheduleMySchedule"))
 			{
 				// The icon is a font glyph code and is passed on unchanged.
-				Schedules.Add(new ClassScheduleItem("\xf007", AppResources.ClassScheduleList_MyPlan, ScheduleType.StudentClasses));
+				Schedules.Add(new ClassScheduleItem("\xf007", AppResources.ClassScheduleList_MyPlan, ScheduleType.Student));
 			}
 	
 			if (Session.FeatureManager.IsEnabled("ScheduleMyGroup"))
 			{
-				Schedules.Add(new ClassScheduleItem("\xf0c0", AppResources.ClassScheduleList_MyGroupPlan, ScheduleType.GroupClasses));
+				Schedules.Add(new ClassScheduleItem("\xf0c0", AppResources.ClassScheduleList_MyGroupPlan, ScheduleType.GroupsForStudent));
 			}
 			
 		}

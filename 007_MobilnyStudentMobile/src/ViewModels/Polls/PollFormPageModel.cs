@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using CalvoTro.MobilnyStudent.Core.Shared.Services.Exceptions;
+using CalvoTro.coreTest.MS.Const;
 using CalvoTro.coreTest.MS.Pollings.Dto;
 using CommunityToolkit.Maui.Core.Extensions;
 using CommunityToolkit.Maui.Views;
@@ -80,10 +81,10 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
         /// submits. For example, with 3 sections and index 2, 3 &lt;= 3.
         /// </summary>
         public bool CanGoNext => _currentSectionIndex + 1 <= Model?.Schema.SectionCount;
-        public bool CanChangeLecturers => Model?.State == PollState.InProgress &&
+        public bool CanChangeLecturers => Model?.State == (int)PollingState.Opened &&
                                           Model?.AnswerSets.Any(item => item.CanChooseLecturer) == true;
 
-        public bool CanClearForm => Model?.State == PollState.InProgress;
+        public bool CanClearForm => Model?.State == (int)PollingState.Opened;
 
         #endregion
 
@@ -193,7 +194,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 {
                     // Table questions are skipped here. CreateTableView is never called from this
                     // method.
-                    if (question.Type != PollQuestionType.Table)
+                    if (question.Type != (int)QuestionType.InTableForm)
                     {
                         form.Children.Add(CreateSingleView(question, set));
                     }
@@ -233,7 +234,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
         {
             // Drafts are saved only while the poll is in progress. In any other state, navigation
             // continues without saving.
-            if (Model?.State != PollState.InProgress)
+            if (Model?.State != (int)PollingState.Opened)
             {
                 return;
             }
@@ -254,7 +255,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
             // This always posts every answer set, not only the current section, marked as still in
             // progress.
-            await _pollsService.SavePollAsync(Model.Id, resultAnswerSets, (int)PollState.InProgress, cancellationToken);
+            await _pollsService.SavePollAsync(Model.Id, resultAnswerSets, (int)PollingSaveOperationType.Save, cancellationToken);
         }
 
         [RelayCommand]
@@ -262,7 +263,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
         {
             // A poll that is not in progress is not validated or submitted. The user simply
             // leaves.
-            if (Model?.State != PollState.InProgress)
+            if (Model?.State != (int)PollingState.Opened)
             {
                 await ExitSurveyCommand.ExecuteAsync(null);
                 return;
@@ -297,7 +298,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
             // Submission marks the poll completed. The event is sent only after the save succeeds,
             // and an exception skips both the event and the exit.
-            await _pollsService.SavePollAsync(Model.Id, resultAnswerSets, (int)PollState.Completed, cancellationToken);
+            await _pollsService.SavePollAsync(Model.Id, resultAnswerSets, (int)PollingSaveOperationType.SaveAndConfirm, cancellationToken);
             Messenger.Send(new SurveyCompletedEvent(Model.Id));
             await ExitSurveyCommand.ExecuteAsync(null);
         }
@@ -474,7 +475,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 }
                 _currentAnswers.Add(answer);
 
-                if (question.Type != PollQuestionType.Compact)
+                if (question.Type != (int)QuestionType.Single)
                 {
                     var fieldLabel = new Label { Text = field.Name };
                     fieldLabel.SetDynamicResource(VisualElement.StyleProperty, "LabelBase");
@@ -511,7 +512,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
                 var component = GetControl(field, answer, set);
                 // Controls stay read-only once the poll is no longer in progress.
-                component.IsEnabled = Model.State == PollState.InProgress;
+                component.IsEnabled = Model.State == (int)PollingState.Opened;
                 innerGrid.Children.Add(component);
 
                 if (field.Required)
@@ -536,16 +537,14 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
         private View GetControl(PollField field, PollAnswer answer, PollAnswerSet answerSet)
         {
-            return field.Type switch
+            return (ControlType)field.Type switch
             {
-                PollFieldType.TextBox => GetControlTextBox(field, answer, answerSet),
-                PollFieldType.Editor => GetControlEditor(field, answer, answerSet),
-                PollFieldType.Label => new Grid(),
-                PollFieldType.Expression => new Grid(),
-                PollFieldType.ComboBox => GetControlComboBox(field, answer, answerSet),
-                PollFieldType.CheckBox => GetControlCheckBox(field, answer, answerSet),
-                PollFieldType.Image => new Grid(),
-                PollFieldType.Slider => GetControlSlider(field, answer, answerSet),
+                ControlType.Edit => GetControlTextBox(field, answer, answerSet),
+                ControlType.Memo => GetControlEditor(field, answer, answerSet),
+                ControlType.Dictionary => GetControlComboBox(field, answer, answerSet),
+                ControlType.Checkbox => GetControlCheckBox(field, answer, answerSet),
+                ControlType.BlobPhoto => new Grid(),
+                ControlType.Slider => GetControlSlider(field, answer, answerSet),
                 _ => new Grid(),
             };
         }
@@ -555,8 +554,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             switch (field.DataType)
             {
                 //Liczba
-                case (int)PollFieldDataType.Int:
-                case (int)PollFieldDataType.Decimal:
+                case (int)DataType.Integer:
+                case (int)DataType.Double:
 
                     var entry = new TaldanoEntry
                     {
@@ -584,7 +583,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                         }
                         else if (decimal.TryParse(text, out var value))
                         {
-                            if (field.DataType == (int)PollFieldDataType.Int)
+                            if (field.DataType == (int)DataType.Integer)
                             {
                                 // Int fields drop the fraction before clamping. For example, 7.9
                                 // becomes 7, and with a range of 1–5 it becomes 5.
@@ -600,7 +599,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                     return entry;
 
                 //Data
-                case (int)PollFieldDataType.Date:
+                case (int)DataType.Date:
 
                     var datePicker = new TaldanoDatePicker
                     {
@@ -619,7 +618,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                     return datePicker;
 
                 //Data i czas
-                case (int)PollFieldDataType.DateTime:
+                case (int)DataType.DateTime:
 
                     var dateLayout = new StackLayout { Orientation = StackOrientation.Horizontal, Spacing = 8 };
 
@@ -662,7 +661,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                     return dateLayout;
 
                 //Czas
-                case (int)PollFieldDataType.Time:
+                case (int)DataType.Time:
 
                     var timePicker = new TaldanoTimePicker
                     {
@@ -680,9 +679,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
                     return timePicker;
 
-                case (int)PollFieldDataType.Text:
-                case (int)PollFieldDataType.Email:
-                case (int)PollFieldDataType.Phone:
+                case (int)DataType.Text:
                 default:
 
                     var simpleEntry = new TaldanoEntry
@@ -814,7 +811,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
         private View GetControlCheckBox(PollField field, PollAnswer answer, PollAnswerSet answerSet)
         {
-            if (field.DataType == (int)PollFieldDataType.Bool)
+            if (field.DataType == (int)DataType.CharTakNie)
             {
                 var layout = new StackLayout
                 {

@@ -7,6 +7,7 @@ using MobilnyStudent.Core.Services.Students.Finances;
 using MobilnyStudent.Mobile.Services;
 using MobilnyStudent.Mobile.Services.Session;
 using Semester = MobilnyStudent.Core.Models.Common.Semester;
+using ChargeType = CalvoTro.coreTest.MS.Const.ChargeType;
 
 namespace MobilnyStudent.Mobile.ViewModels.Students.Dormitories;
 

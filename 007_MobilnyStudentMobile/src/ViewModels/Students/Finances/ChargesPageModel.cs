@@ -6,6 +6,7 @@ using MobilnyStudent.Core.Services.Students.Finances;
 using MobilnyStudent.Mobile.Services;
 using MobilnyStudent.Mobile.Services.Session;
 using MobilnyStudent.Core.Models.Students.Finances;
+using ChargeType = CalvoTro.coreTest.MS.Const.ChargeType;
 
 namespace MobilnyStudent.Mobile.ViewModels.Students.Finances;
 
@@ -85,7 +86,7 @@ public partial class ChargesPageModel : ViewModelBase
         {
             await UIService.Navigation.GoToAsync("ChargeDetailsPage",
                 ("Id", (object)charge),
-                ("Type", (object)FinanceType.Charge));
+                ("Type", (object)ChargeType.Normal));
         }
         catch (Exception ex)
         {
