@@ -1,0 +1,11 @@
+namespace MobilnyStudent.Core.Models.Polls;
+
+/// <summary>
+/// The kind of form element a dependency acts on, one for each map in PollDependencies.
+/// </summary>
+public enum PollFormLement
+{
+    Set,
+    Question,
+    Field
+}
