@@ -1,6 +1,7 @@
 using CalvoTro.coreTest.Const;
 using CalvoTro.coreTest.Extensions;
 using CalvoTro.coreTest.MS.Const;
+using CalvoTro.coreTest.MS.Lecturer.Dto;
 using CalvoTro.coreTest.MS.Subjects.Dto;
 using CalvoTro.coreTest.Results;
 using CalvoTro.coreTest.Validation;
@@ -59,6 +60,20 @@ public class SharedJobTests
     public void External_authentication_key_is_a_bare_md5_hex()
     {
         Assert.Matches("^[0-9A-F]{32}$", ConstantShared.GetExternalAuthenticationKey());
+    }
+
+    [Fact]
+    public void Lecturer_full_name_puts_the_degree_before_and_the_position_after()
+    {
+        var lecturer = new MsLecturerDataDto { Name = "Anna Kowal", Degree = "dr", Position = "prof. uczelni" };
+
+        Assert.Equal("dr Anna Kowal, prof. uczelni", lecturer.FullName);
+    }
+
+    [Fact]
+    public void Lecturer_full_name_without_degree_or_position_is_the_name()
+    {
+        Assert.Equal("Anna Kowal", new MsLecturerDataDto { Name = "Anna Kowal" }.FullName);
     }
 
     [Theory]
