@@ -64,7 +64,7 @@ public static class ScholarshipMapper
             Number = dto.Number,
             Name = dto.Name,
             ApplicationDate = dto.ApplicationDate,
-            ApplicationStatus = dto.ApplicationStatus,
+            ApplicationStatus = Enum.Parse<ScholarshipDetails.Status>(dto.ApplicationStatus.ToString()),
             ApplicationStatusString = dto.ApplicationStatusString,
             Rulings = dto.Rulings.Select(MapFrom),
             Payments = dto.Accruals.Payments.Select(MapFrom)
@@ -92,7 +92,7 @@ public static class ScholarshipMapper
             Name = dto.Name,
             Number = dto.Number,
             Date = dto.Date,
-            Status = dto.Status,
+            Status = Enum.Parse<Ruling.RulingStatus>(dto.Status.ToString()),
             StatusString = dto.StatusString,
             AcceptedRules = dto.AcceptedRules,
             AcceptedRulesDate = dto.AcceptedRulesDate

@@ -29,7 +29,7 @@ namespace MobilnyStudent.ApiPa.Mappings
                 SemesterStateType = dto.StateColor == CTC.MsColorType.Red ? SemesterStateType.Z :
                                     dto.StateColor == CTC.MsColorType.Green ? SemesterStateType.W :
                                     SemesterStateType.P,
-                Type = dto.SubjectsView,
+                Type = MapFrom(dto.SubjectsView),
                 SessionFrom = dto.SessionFrom,
                 SessionTo = dto.SessionTo,
                 MakeUpSessionFrom = dto.ResitSessionFrom,
@@ -51,7 +51,7 @@ namespace MobilnyStudent.ApiPa.Mappings
             {
                 Id = dto.Id,
                 Name = dto.Name,
-                Type = dto.SubjectsView,
+                Type = MapFrom(dto.SubjectsView),
                 Ects = dto.Ects,
                 Form = dto.Form,
                 PassForm = dto.PassingForm,
@@ -84,7 +84,7 @@ namespace MobilnyStudent.ApiPa.Mappings
             {
                 Id = dto.AboutSubject.Id,
                 Name = dto.AboutSubject.Name,
-                Type = dto.AboutSubject.SubjectsView,
+                Type = MapFrom(dto.AboutSubject.SubjectsView),
                 Ects = dto.AboutSubject.Ects,
                 Form = dto.AboutSubject.Form,
                 PassForm = dto.AboutSubject.PassingForm,
@@ -110,7 +110,7 @@ namespace MobilnyStudent.ApiPa.Mappings
             {
                 Id = dto.Id,
                 Name = dto.Name,
-                Type = dto.SubjectsView,
+                Type = MapFrom(dto.SubjectsView),
                 Ects = dto.Ects,
                 Form = dto.Form,
                 PassForm = dto.PassingForm,
@@ -182,10 +182,16 @@ namespace MobilnyStudent.ApiPa.Mappings
                 Ects = dto.Ects,
                 Form = dto.Form,
                 PassForm = dto.PassingForm,
-                Type = dto.SubjectsView,
+                Type = MapFrom(dto.SubjectsView),
                 SignUpEnabled = dto.State == CTC.ItemState.Active
             };
             return subject;
         }
+
+        /// <summary>
+        /// Maps by name; the view type spells the module member Modul.
+        /// </summary>
+        private static SubjectType MapFrom(CTC.SubjectsViewType type) =>
+            type == CTC.SubjectsViewType.Modul ? SubjectType.Module : SubjectType.List;
     }
 }

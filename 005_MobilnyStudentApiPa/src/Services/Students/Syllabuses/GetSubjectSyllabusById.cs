@@ -39,7 +39,7 @@ namespace MobilnyStudent.ApiPa.Services.Students.Syllabuses
 
                 // The type goes to the service as PlanProfile and is also passed to the mapper, so
                 // both must agree.
-                var requestUrlData = new PlanRequestIdDto { Id = request.Id, PlanProfile = request.Type };
+                var requestUrlData = new PlanRequestIdDto { Id = request.Id, PlanProfile = Enum.Parse<CalvoTro.coreTest.MS.Const.PlanProfile>(request.Type.ToString()) };
                 var path = EndpointPath + "?" + requestUrlData.AsRequestDtoQueryString();
 
                 var planSubject = await _apiClient.GetAsync<MsPlanModuleDto>(path, cancellationToken);

@@ -36,7 +36,7 @@ namespace MobilnyStudent.ApiPa.Services.Students.Syllabuses
                 if (_memoryCache.TryGetValue(cacheKey, out IEnumerable<SemesterSubjectsSyllabuses> subjectsSyllabuses))
                     return subjectsSyllabuses;
 
-                var requestUrlData = new PlanRequestIdDto { Id = request.Id, PlanProfile = request.Type };
+                var requestUrlData = new PlanRequestIdDto { Id = request.Id, PlanProfile = Enum.Parse<CalvoTro.coreTest.MS.Const.PlanProfile>(request.Type.ToString()) };
                 var path = EndpointPath + "?" + requestUrlData.AsRequestDtoQueryString();
                 
                 var plan = await _apiClient.GetAsync<MsStudyPlanDto>(path, cancellationToken);
