@@ -72,7 +72,7 @@ public partial class SyllabusDetailsPageModel : ViewModelBase
 
             this.Name = syllabus.Name;
 
-            IList<SemesterSubjectsSyllabuses> semesters = await _syllabusesService.GetSyllabusByIdAsync(
+            IEnumerable<SemesterSubjectsSyllabuses> semesters = await _syllabusesService.GetSyllabusByIdAsync(
                  syllabus.Id,
                  syllabus.Type,
                  cancellationToken);

@@ -46,7 +46,7 @@ public partial class SyllabusesPageModel : ViewModelBase
             // through HandleException.
             User user = this.Session.User;
 
-            IList<Syllabus> syllabuses = await _syllabusesService.GetSyllabusesAsync(
+            IEnumerable<Syllabus> syllabuses = await _syllabusesService.GetSyllabusesAsync(
                 user.Id!.Value,
                 user.PersonType,
                 cancellationToken);
