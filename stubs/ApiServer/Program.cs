@@ -119,6 +119,8 @@ public class Api(Store s)
         app.MapGet("/api/Configuration/GetMsConf", () => Ok(Configuration()));
         app.MapGet("/api/mobileauth/OpenIdConnect", () => Results.Redirect(
             "mobilnystudent://?id=" + Uri.EscapeDataString(s.Accounts.First(x => x.OidcId != null).OidcId)));
+        // The identity provider's end of session (LogoutOidc): the sign-in stand-in keeps no session of its own.
+        app.MapGet("/api/mobileauth/EndSession", () => Results.Ok());
 
         Get<RequestIdDto>("Login/GetCoursesOfStudy", (a, r) => new MsCoursesOfStudyDto
         {
