@@ -72,7 +72,7 @@ public partial class SubjectDetailsPageModel : ViewModelBase
 			// This assumes a signed-in user with an Id; a missing one throws and is reported as a
 			// local error alert.
 			var user = Session.User!;
-			var request = new ClassScheduleRequest(subject.Id, ScheduleType.Student, user.Id!.Value, user.PersonType);
+			var request = new ClassScheduleRequest(subject.Id, ScheduleType.Subject, user.Id!.Value, user.PersonType);
 			await UIService.Navigation.GoToAsync("ClassSchedulePage", ("Id", request));
 		}
 		catch (Exception ex)
