@@ -20,9 +20,9 @@ public static class AmountStringToMoney
             return default;
         }
         
-        // Invariant culture with NumberStyles.Any accepts a period as the decimal point and a
-        // comma as a thousands separator, so "1,200.50" reads as 1200.50.
-        if (decimal.TryParse(x[0], NumberStyles.Any, CultureInfo.InvariantCulture, out var amount))
+        // The server writes the amount with its own culture's decimal mark and no thousands
+        // separator, so "12,50" and "12.50" both read as 12.50.
+        if (decimal.TryParse(x[0].Replace(',', '.'), NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var amount))
         {
             // Only the second token becomes the currency; with no second token the currency is
             // empty.

@@ -68,27 +68,27 @@ public static class AppConfigurationMapper
                         }
                         : new HashSet<OAuthConfiguration>(),
                 InstitutionCode = dto.InstitutionCode,
-                FooterImage = dto.GetImage(MsConf.LoginFooterImage),
-                FooterLabel = dto.Get<bool>(MsConf.LoginShowFooterLabel) ? dto.Get<string>(MsConf.LoginFooterLabel) : null
+                FooterImage = dto.GetImage(MsConf.FooterImage),
+                FooterLabel = dto.Get<bool>(MsConf.FooterDescriptionVisible) ? dto.Get<string>(MsConf.FooterDescriptionText) : null
             },
             Help = new HelpModule
             {
-                IsVisible = dto.Get<bool>(MsConf.ShowHelp),
+                IsVisible = dto.Get<bool>(MsConf.Help_Visible),
                 General = new GeneralHelpModule
                 {
-                    IsVisible = dto.Get<bool>(MsConf.ShowHelpGeneral),
+                    IsVisible = dto.Get<bool>(MsConf.Help_General_Visible),
                     Contact = dto.Help.Contact,
                     PrivacyPolicy = dto.Help.PrivacyPolicy,
                     AccessibilityDeclaration = dto.Help.ConformityDeclaration,
                     FAQ = new FAQModule
                     {
-                        IsVisible = dto.Get<bool>(MsConf.ShowHelpFAQ),
+                        IsVisible = dto.Get<bool>(MsConf.Help_General_FAQ_Visible),
                         Items = dto.Help.Faq.ToDictionary(x => x.Question, x => x.Answer)
                     }
                 },
                 Videos = new VideosHelpModule
                 {
-                    IsVisible = dto.Get<bool>(MsConf.ShowHelpVideos)
+                    IsVisible = dto.Get<bool>(MsConf.Help_Videos_Visible)
                 }
             },
             Appearance = new Appearance
@@ -112,23 +112,23 @@ public static class AppConfigurationMapper
             Name = "Default",
             Light = new Theme.ThemeVariant
             {
-                Shell = ParseColorConf(dto, MsConf.ColorLightShell),
-                OnShell = ParseColorConf(dto, MsConf.ColorLightOnShell),
-                Background = ParseColorConf(dto, MsConf.ColorLightBackground),
-                Surface = ParseColorConf(dto, MsConf.ColorLightSurface),
-                Foreground = ParseColorConf(dto, MsConf.ColorLightForeground),
-                Primary = ParseColorConf(dto, MsConf.ColorLightPrimary),
-                OnPrimary = ParseColorConf(dto, MsConf.ColorLightOnPrimary)
+                Shell = ParseColorConf(dto, MsConf.Appearance_LightMode_ShellColor),
+                OnShell = ParseColorConf(dto, MsConf.Appearance_LightMode_ShellTextColor),
+                Background = ParseColorConf(dto, MsConf.Appearance_LightMode_BackgroundColor),
+                Surface = ParseColorConf(dto, MsConf.Appearance_LightMode_SurfaceColor),
+                Foreground = ParseColorConf(dto, MsConf.Appearance_LightMode_ContentTextColor),
+                Primary = ParseColorConf(dto, MsConf.Appearance_LightMode_PrimaryColor),
+                OnPrimary = ParseColorConf(dto, MsConf.Appearance_LightMode_PrimaryTextColor)
             },
             Dark = new Theme.ThemeVariant
             {
-                Shell = ParseColorConf(dto, MsConf.ColorDarkShell),
-                OnShell = ParseColorConf(dto, MsConf.ColorDarkOnShell),
-                Background = ParseColorConf(dto, MsConf.ColorDarkBackground),
-                Surface = ParseColorConf(dto, MsConf.ColorDarkSurface),
-                Foreground = ParseColorConf(dto, MsConf.ColorDarkForeground),
-                Primary = ParseColorConf(dto, MsConf.ColorDarkPrimary),
-                OnPrimary = ParseColorConf(dto, MsConf.ColorDarkOnPrimary)
+                Shell = ParseColorConf(dto, MsConf.Appearance_DarkMode_ShellColor),
+                OnShell = ParseColorConf(dto, MsConf.Appearance_DarkMode_ShellTextColor),
+                Background = ParseColorConf(dto, MsConf.Appearance_DarkMode_BackgroundColor),
+                Surface = ParseColorConf(dto, MsConf.Appearance_DarkMode_SurfaceColor),
+                Foreground = ParseColorConf(dto, MsConf.Appearance_DarkMode_ContentTextColor),
+                Primary = ParseColorConf(dto, MsConf.Appearance_DarkMode_PrimaryColor),
+                OnPrimary = ParseColorConf(dto, MsConf.Appearance_DarkMode_PrimaryTextColor)
             }
         };
 
@@ -150,99 +150,99 @@ public static class AppConfigurationMapper
         {
             Announcements = new AnnouncementsModule
             {
-                IsVisible = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowAnnouncements) : dto.Get<bool>(MsConf.ShowAnnouncementsLecturer),
-                ShowAll = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowAnnouncementsAll) : dto.Get<bool>(MsConf.ShowAnnouncementsAllLecturer),
-                ShowDeanery = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowAnnouncementsDeanery) : dto.Get<bool>(MsConf.ShowAnnouncementsDeaneryLecturer),
-                ShowLecturer = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowAnnouncementsLecturer) : dto.Get<bool>(MsConf.ShowAnnouncementsLecturerLecturer)
+                IsVisible = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Announcements_Visible) : dto.Get<bool>(MsConf.Lecturer_Announcements_Visible),
+                ShowAll = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Announcements_AllTab_Visible) : dto.Get<bool>(MsConf.Lecturer_Announcements_AllTab_Visible),
+                ShowDeanery = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Announcements_DeaneryTab_Visible) : dto.Get<bool>(MsConf.Lecturer_Announcements_DeaneryTab_Visible),
+                ShowLecturer = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Announcements_LecturerTab_Visible) : dto.Get<bool>(MsConf.Lecturer_Announcements_LecturerTab_Visible)
             },
             ClassSchedules = new ClassSchedulesModule
             {
-                IsVisible = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowClassSchedule) : dto.Get<bool>(MsConf.ShowLecturerSchedule),
+                IsVisible = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_ClassSchedule_Visible) : dto.Get<bool>(MsConf.Lecturer_ClassSchedule_Visible),
                 MyClassSchedule = new MyClassScheduleModule
                 {
-                    IsVisible = personType != MsPersonType.Student || dto.Get<bool>(MsConf.ShowClassScheduleMy),
-                    ShowStudentPlan = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowClassScheduleStudentPlan),
-                    ShowStudentGroupPlan = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowClassScheduleStudentGroupPlan)
+                    IsVisible = personType != MsPersonType.Student || dto.Get<bool>(MsConf.Student_ClassSchedule_MyClassScheduleTab_Visible),
+                    ShowStudentPlan = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_ClassSchedule_MyClassSchedule_Visible),
+                    ShowStudentGroupPlan = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_ClassSchedule_ClassScheduleMyGroup_Visible)
                 },
                 Buildings = new BuildingListModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowBuildings)
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_ClassSchedule_BuildingListTab_Visible)
                 },
                 DefaultSchedule = personType == MsPersonType.Student ? dto.GetDefaultScheduleType() : ScheduleType.Lecturer,
-                NoEventsImage = dto.GetImage(MsConf.ClassScheduleNoEventsImage),
-                ShowLecturerScheduleButton = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ShowLecturerSchedule) : dto.Get<bool>(MsConf.ShowClassScheduleLecturerSchedule),
-                ShowSubjectScheduleButton = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowSubjectScheduleSchedule),
+                NoEventsImage = dto.GetImage(MsConf.Appearance_ScheduleEmptyImage),
+                ShowLecturerScheduleButton = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_ClassSchedule_ButtonToScheduleOfLecturers) : dto.Get<bool>(MsConf.Lecturer_ClassSchedule_ButtonToScheduleOfOtherLecturers),
+                ShowSubjectScheduleButton = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_ClassSchedule_ButtonToScheduleOfSubjects),
             },
             Dashboard = new DashboardModule
             {
                 IsVisible = true,
-                ShowClassScheduleWidget = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.DashboardClassSchedule) : dto.Get<bool>(MsConf.DashboardClassScheduleLec),
-                ShowPollsWidget = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.DashboardPolls) : dto.Get<bool>(MsConf.DashboardPollsLec),
-                ShowCourseOfStudyWidget = personType == MsPersonType.Student && dto.Get<bool>(MsConf.DashboardCourseOfStudy),
-                ShowFinancesWidget = personType == MsPersonType.Student && dto.Get<bool>(MsConf.DashboardFinances),
-                ShowScholarshipsWidget = personType == MsPersonType.Student && dto.Get<bool>(MsConf.DashboardScholarships)
+                ShowClassScheduleWidget = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Dashboard_ShowClassScheduleWidget) : dto.Get<bool>(MsConf.Lecturer_Dashboard_ShowClassScheduleWidget),
+                ShowPollsWidget = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Dashboard_ShowPollsWidget) : dto.Get<bool>(MsConf.Lecturer_Dashboard_ShowPollsWidget),
+                ShowCourseOfStudyWidget = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Dashboard_ShowCourseOfStudyWidget),
+                ShowFinancesWidget = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Dashboard_ShowFinancesWidget),
+                ShowScholarshipsWidget = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Dashboard_ShowScholarshipsWidget)
             },
             Dormitories = new DormitoriesModule
             {
-                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowDormitories),
+                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Dormitories_Visible),
                 Submissions = new DormitorySubmissionsModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowDormitoryApply),
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Dormitories_SubmissionsTab_Visible),
                 },
                 Charges = new DormitoryChargesModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowDormitoryUserCharges),
-                    PayOnlineAvailable = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowFinancesOnlineTransfers)
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Dormitories_ChargesTab_Visible),
+                    PayOnlineAvailable = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Finances_ChargesTab_PayOnlineAvailable)
                 }
             },
             Finances = new FinancesModule
             {
-                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowFinances),
+                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Finances_Visible),
                 Summary = new FinancesSummaryModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowFinancesSummary)
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Finances_SummaryTab_Visible)
                 },
                 Charges = new FinancesChargesModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowFinancesCharges),
-                    PayOnlineAvailable = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowFinancesOnlineTransfers)
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Finances_ChargesTab_Visible),
+                    PayOnlineAvailable = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Finances_ChargesTab_PayOnlineAvailable)
                 }
             },
             IdCards = new IdCardModule
             {
-                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowIdCards)
+                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_IdCards_Visible)
             },
             Polls = new PollsModule
             {
-                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowPolls)
+                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Polls_Visible)
             },
             Profile = new ProfileModule
             {
-                IsVisible = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ProfileShowPage) : dto.Get<bool>(MsConf.ProfileShowPageLec),
+                IsVisible = personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Profile_Visible) : dto.Get<bool>(MsConf.Lecturer_Profile_Visible),
                 Profile = new ProfileInfoModule
                 {
-                    IsVisible = personType != MsPersonType.Student || dto.Get<bool>(MsConf.ShowProfileHeader),
-                    PhotoBackgroundImage = dto.GetImage(MsConf.ProfileHeaderBgImage),
-                    AllowPasswordChange =  personType == MsPersonType.Student ? dto.Get<bool>(MsConf.ProfileChangePassword) : dto.Get<bool>(MsConf.ProfileLecturerChangePassword),
+                    IsVisible = personType != MsPersonType.Student || dto.Get<bool>(MsConf.Student_Profile_ProfileTab_Visible),
+                    PhotoBackgroundImage = dto.GetImage(MsConf.Appearance_ProfileBackgroundImage),
+                    AllowPasswordChange =  personType == MsPersonType.Student ? dto.Get<bool>(MsConf.Student_Profile_ProfileTab_AllowPasswordChange) : dto.Get<bool>(MsConf.Lecturer_Profile_AllowPasswordChange),
                     ShowPhotoBackground = true,
-                    ShowPhotoPlaceholder = dto.Get<bool>(MsConf.ShowPhotoPlaceholder),
+                    ShowPhotoPlaceholder = dto.Get<bool>(personType == MsPersonType.Student ? MsConf.Student_Profile_ProfileTab_ShowPlaceholderIfNoUserPhoto : MsConf.Lecturer_Profile_ShowPlaceholderIfNoUserPhoto),
                 },
                 Groups = new GroupsModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ProfileShowGroups),
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Profile_GroupsTab_Visible),
                 },
                 Syllabus = new SyllabusModule
                 {
-                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ProfileShowSyllabus),
+                    IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Profile_StudyPlanTab_Visible),
                 }
             },
             Scholarships = new ScholarshipsModule
             {
-                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowScholarships),
+                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Scholarships_Visible),
             },
             Subjects = new SubjectsModule
             {
-                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.ShowSubjects)
+                IsVisible = personType == MsPersonType.Student && dto.Get<bool>(MsConf.Student_Subjects_Visible)
             }
         };
 
@@ -286,5 +286,5 @@ public static class AppConfigurationMapper
     /// or a missing or unparsable setting (read as 0), gives the student's own schedule.
     /// </summary>
     private static ScheduleType GetDefaultScheduleType(this MsConfigurationDto dto) =>
-        dto.Get<int>(MsConf.ClassScheduleDefaultType) == 114 ? ScheduleType.GroupsForStudent : ScheduleType.Student;
+        dto.Get<int>(MsConf.Student_Dashboard_ClassSchedule_Default) == 114 ? ScheduleType.GroupsForStudent : ScheduleType.Student;
 }

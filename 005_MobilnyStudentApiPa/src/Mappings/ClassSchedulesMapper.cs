@@ -14,13 +14,12 @@ namespace MobilnyStudent.ApiPa.Mappings
     {
         public static Building MapFrom(MsBuildingDataDto dto)
         {
-            // Code is filled from dto.City, not from a building code, so it always equals City.
             return new Building {
 				Id        = dto.Id,
 				City      = dto.City,
 				Street    = dto.Streat,
 				PostCode  = dto.PostCode,
-				Code      = dto.City,
+				Code      = dto.Code,
 				Name      = dto.Name,
 				Classrooms = dto.Classrooms.Select(MapFrom)
 			};

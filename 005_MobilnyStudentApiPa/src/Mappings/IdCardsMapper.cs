@@ -1,7 +1,7 @@
 using System;
 using CalvoTro.coreTest.MS.IdCard.Dto;
 using Common.Enums;
-using MobilnyStudent.ApiPa.Taldano.Utils.Encryptions;
+using TALDANO.Utils.Encryptions;
 using MobilnyStudent.Core.Models.Students.IdCards;
 
 namespace MobilnyStudent.ApiPa.Mappings

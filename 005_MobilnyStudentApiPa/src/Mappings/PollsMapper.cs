@@ -223,7 +223,7 @@ public static class PollsMapper
             CountMin = dto.CountMin,
             ValueMax = dto.ValueMax,
             ValueMin = dto.ValueMin,
-            CountMaxColumn = dto.CountMax,
+            CountMaxColumn = dto.CountMaxColumn,
             CountMinColumn = dto.CountMinColumn
         };
     }

@@ -13,8 +13,8 @@ namespace MobilnyStudent.ApiPa.Mappings;
 public static class ScholarshipMapper
 {
     /// <summary>
-    /// Semester gets only Name, so its Id and Number keep their defaults. Scholarships is a lazy
-    /// Select that rebuilds new Scholarship objects on every enumeration.
+    /// The wrapper and its Semester get the same dto.Id. Scholarships is a lazy Select that
+    /// rebuilds new Scholarship objects on every enumeration.
     /// </summary>
     public static SemesterScholarships MapFrom(MsSchoolarshipSemesterDto dto)
     {
@@ -23,6 +23,8 @@ public static class ScholarshipMapper
             Id = dto.Id,
             Semester = new Semester
             {
+                Id = dto.Id,
+                Number = dto.Number,
                 Name = dto.Name
             },
             Scholarships = dto.Schoolarships.Select(x => new Scholarship

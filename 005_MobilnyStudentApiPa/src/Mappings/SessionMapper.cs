@@ -1,4 +1,5 @@
 using CalvoTro.coreTest.MS.Const;
+using MobilnyStudent.ApiPa.Services.Session;
 using MobilnyStudent.Core.Models.Session;
 
 namespace MobilnyStudent.ApiPa.Mappings;
@@ -34,6 +35,26 @@ public static class SessionMapper
             PersonType.Student => MsPersonType.Student,
             PersonType.Lecturer => MsPersonType.Lecturer,
             _ => throw new InvalidCastException()
+        };
+    }
+
+    /// <summary>
+    /// The user as the login answer describes it. Id is the student's course of study or the
+    /// lecturer, and stays null for a student with several courses until one is chosen.
+    /// </summary>
+    internal static User MapFrom(PaTokenManager.MobileAuthResponse dto, string username, string password)
+    {
+        return new User
+        {
+            Username = username,
+            Password = password,
+            AbpUserId = dto.UserId,
+            Id = dto.IdLoggedPersonType,
+            PersonId = dto.PersonId,
+            PersonType = MapFrom(dto.PersonType),
+            FirstName = dto.FirstName,
+            LastName = dto.Surname,
+            Image = string.IsNullOrEmpty(dto.PersonPicture) ? null : Convert.FromBase64String(dto.PersonPicture)
         };
     }
 }

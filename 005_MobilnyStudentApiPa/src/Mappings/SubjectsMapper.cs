@@ -158,7 +158,7 @@ namespace MobilnyStudent.ApiPa.Mappings
 
         /// <summary>
         /// courseOfStudyId comes from the caller because the signup DTO does not carry it. Signing
-        /// up is possible only when the item state is Active.
+        /// up is possible only when the item state is VisibleEnabled.
         /// </summary>
         public static SubjectSignup MapFrom(CTS.MsSubjectSignupDto dto, int courseOfStudyId)
         {
@@ -183,7 +183,7 @@ namespace MobilnyStudent.ApiPa.Mappings
                 Form = dto.Form,
                 PassForm = dto.PassingForm,
                 Type = MapFrom(dto.SubjectsView),
-                SignUpEnabled = dto.State == CTC.ItemState.Active
+                SignUpEnabled = dto.State == CTC.ItemState.VisibleEnabled
             };
             return subject;
         }

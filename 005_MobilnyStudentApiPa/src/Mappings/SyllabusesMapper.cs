@@ -69,7 +69,7 @@ namespace MobilnyStudent.ApiPa.Mappings
 
         /// <summary>
         /// A module row takes its fields from PlanSubject and maps ModuleForms recursively with the
-        /// same type. Type is not set on this row itself, so it keeps its default value.
+        /// same type, which the row itself carries too.
         /// </summary>
         public static SubjectSyllabus MapFrom(CTP.MsPlanModuleDto dto, SyllabusType type)
         {
@@ -84,6 +84,7 @@ namespace MobilnyStudent.ApiPa.Mappings
                 PlanId = dto.PlanSubject.PlanId,
                 Form = dto.PlanSubject.Form,
                 PassForm = dto.PlanSubject.PassingForm,
+                Type = type,
                 ModuleForms = dto.ModuleForms.Select(x => MapFrom(x, type)),
             };
             return subject;

@@ -72,7 +72,7 @@ public static class GetDashboard
 
             string endpoint = $"{EndpointPath}?{requestDto.AsRequestDtoQueryString()}";
             var response = await _apiClient.GetAsync<MsDashboardDto>(endpoint, cancellationToken);
-            return response.MapFrom();
+            return DashboardMapper.MapFrom(response);
         }
 
         private async Task<DashboardModel> GetLecturerDashboard(int id, CancellationToken cancellationToken)

@@ -69,10 +69,10 @@ public static class GetMessageById
 
                 await _apiClient.PutAsync(MarkAsReadEndpointPath, msAnnouncementReadedUpdateInputDto,
                     cancellationToken);
+                msAnnouncementDto.Readed = true;
             }
 
-            // The mapped result comes from the copy fetched before marking, so its read state is
-            // the one from before this call.
+            // The fetched copy carries the read state that marking gave it.
             var result = InboxMapper.MapFrom(msAnnouncementDto);
 
             // This Set replaces any earlier entry under the same key.

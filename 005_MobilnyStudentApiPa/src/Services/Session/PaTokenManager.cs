@@ -1,6 +1,7 @@
 using CalvoTro.coreTest.MS.Const;
 using Microsoft.IdentityModel.Tokens;
 using MobilnyStudent.ApiPa.Abp.Web.Models;
+using MobilnyStudent.Core.Models.Session;
 using System.IdentityModel.Tokens.Jwt;
 using System.Net.Http.Json;
 
@@ -15,6 +16,11 @@ public class PaTokenManager(HttpClient httpClient) : ITokenManager
     private readonly HttpClient _httpClient = httpClient;
 
     internal Uri? BaseAddress { get; set; }
+
+    /// <summary>
+    /// The logged-in user, kept for the handlers whose requests carry no user (polls, courses).
+    /// </summary>
+    internal User? User { get; set; }
 
     public string? Login { get; set; }
 
@@ -76,9 +82,10 @@ public class PaTokenManager(HttpClient httpClient) : ITokenManager
     }
 
     /// <summary>
-    /// Mirrors the server's login result; only AccessToken is read by this class.
+    /// Mirrors the server's login result; only AccessToken is read by this class, the rest by the
+    /// Login handler.
     /// </summary>
-    private class MobileAuthResponse
+    internal class MobileAuthResponse
     {
         public string AccessToken { get; set; }
 

@@ -1,4 +1,5 @@
 using MediatR;
+using MobilnyStudent.ApiPa.Services.Lecturers.Profiles;
 using MobilnyStudent.Core.Models.Students.Profiles;
 using MobilnyStudent.Core.Services.Students.Profiles;
 
