@@ -309,7 +309,7 @@ public class Api(Store s)
                 if (!poll.Editable) throw new ApiError(500, "Ankieta została już zamknięta.");
                 var set = poll.Details.Answers.Sets.First(x => x.Id == input.Id);
                 set.Answers = input.Answers;
-                set.LecturerId = input.ChoosedLecturerId ?? set.LecturerId;
+                set.LecturerId = input.ChoosedLecturerId is int lecturer and not 0 ? lecturer : set.LecturerId;
                 polls.Add(poll);
                 output.Sets.Add(new MsAnswerSetOutputDto { Id = set.Id, Name = set.Name, Corretly = true });
             }
