@@ -10,7 +10,7 @@ namespace TALDANO.Utils.Utils
     {
         public static string GetMd5(string plainTextUtf8, bool addPrefixMD5 = true)
         {
-            if (plainTextUtf8.IsNullOrEmptyText())
+            if (plainTextUtf8.IsNullOrEmpty())
                 return null;
 
             byte[] textToHash = Encoding.UTF8.GetBytes(plainTextUtf8);
