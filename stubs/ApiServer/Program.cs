@@ -296,7 +296,7 @@ public class Api(Store s)
         });
         Get<RequestIdDto>("PollingsData/GetPollingsDashboard", (a, r) => new MsPollingsDataDto
         {
-            Pollings = Stud(a, r.Id).Polls.Where(x => x.Editable && x.ExpiryDate >= DateTime.Now).Cast<MsPollingDataDto>().ToList()
+            Pollings = Stud(a, r.Id).Polls.Where(x => x.Editable).Cast<MsPollingDataDto>().ToList()
         });
         Get<RequestIdDto>("PollingsData/GetPollingDetails", (a, r) => PollOf(a, r.Id) is var p ? Details(p) : null);
         Post<MsSavePersonPollingInputDto>("PollingsData/SavePersonPolling", (a, r) =>
@@ -634,7 +634,7 @@ public class Api(Store s)
             {
                 Payments = x.Scholarships.SelectMany(y => y.Payments?.Payments ?? []).OrderByDescending(y => y.Date).Take(3).ToList()
             },
-            PollingsData = new MsPollingsDataDto { Pollings = x.Polls.Where(y => y.Editable && y.ExpiryDate >= DateTime.Now).Cast<MsPollingDataDto>().ToList() },
+            PollingsData = new MsPollingsDataDto { Pollings = x.Polls.Where(y => y.Editable).Cast<MsPollingDataDto>().ToList() },
             ClassScheduleGroups = s.Events.Where(y => y.Studs.Contains(x.Id) && y.Date.Date == DateTime.Today).OrderBy(y => y.HourFrom).Cast<MsClassScheduleItemDto>().ToList()
         };
     }
