@@ -124,7 +124,7 @@ public class Api(Store s)
 
         Get<RequestIdDto>("Login/GetCoursesOfStudy", (a, r) => new MsCoursesOfStudyDto
         {
-            CourseOfStudies = StudsOf(Person(a, r.Id)).Select(x => (MsCourseOfStudyDto)new MsCourseOfStudyDto
+            CourseOfStudies = StudsOf(Person(a, r.Id)).Select(x => new MsCourseOfStudyDto
             {
                 Id = x.Id, Department = x.Profile.Department, FieldOfStudy = x.Profile.FieldOfStudy,
                 ObtainedTitle = x.Profile.ObtainedTitle, NameOfStudies = x.Profile.NameOfStudies
