@@ -642,6 +642,8 @@ public class Api(Store s)
     private IEnumerable<EventEntry> Events(Account a, MsScheduleType type, int id) => type switch
     {
         MsScheduleType.Student => Stud(a, id) is var stud ? s.Events.Where(x => x.Studs.Contains(stud.Id)) : null,
+        MsScheduleType.GroupsForStudent => Stud(a, id).Groups.SelectMany(x => x.Groups).Select(x => x.Id).ToList() is var groups
+            ? s.Events.Where(x => groups.Contains(x.GroupId)) : null,
         MsScheduleType.Lecturer => s.Events.Where(x => x.IdLecturer == id),
         MsScheduleType.Group => s.Events.Where(x => x.GroupId == id),
         MsScheduleType.LectureRoom => s.Events.Where(x => x.ClassroomId == id),
