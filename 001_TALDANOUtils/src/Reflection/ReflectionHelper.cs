@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace TALDANO.Utils.Reflection
 {
@@ -55,7 +56,8 @@ namespace TALDANO.Utils.Reflection
             var names = new List<string>();
             for (var member = ToMemberExpression(body); member != null; member = member.Expression as MemberExpression)
             {
-                if (member.Expression is ConstantExpression)
+                // A captured local is a field of the compiler's closure class.
+                if (member.Expression is ConstantExpression && member.Member.DeclaringType.IsDefined(typeof(CompilerGeneratedAttribute), false))
                     break;
                 names.Insert(0, member.Member.Name);
             }
