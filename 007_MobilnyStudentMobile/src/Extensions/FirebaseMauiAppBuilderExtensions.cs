@@ -11,11 +11,13 @@ public static class FirebaseMauiAppBuilderExtensions
     /// </summary>
     public static MauiAppBuilder AddFirebaseCloudMessaging(this MauiAppBuilder builder)
     {
+#if ANDROID
         builder.ConfigureLifecycleEvents(events =>
         {
             events.AddAndroid(android => android.OnCreate((activity, bundle) =>
                 Plugin.Firebase.Core.Platforms.Android.CrossFirebase.Initialize(activity)));
         });
+#endif
 
         builder.Services.AddSingleton<IFirebaseCloudMessaging>(CrossFirebaseCloudMessaging.Current);
 

@@ -28,9 +28,11 @@ public static class LoggingServicesExtensions
                 fileSizeLimitBytes: 1073741824,
                 rollingInterval: RollingInterval.Day,
                 retainedFileCountLimit: 3)
+#if ANDROID
             .WriteTo.AndroidLog(
                 restrictedToMinimumLevel: LogEventLevel.Verbose,
                 outputTemplate: OutputTemplate)
+#endif
             .Enrich.FromLogContext()
             .Enrich.WithSource()
             .CreateLogger();

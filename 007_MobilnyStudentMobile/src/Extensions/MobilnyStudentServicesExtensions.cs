@@ -70,7 +70,8 @@ public static class MobilnyStudentServicesExtensions
     public static IServiceCollection RegisterPagesAndViewModels(this IServiceCollection services, Assembly assembly)
     {
         // The shell is registered by hand because it does not derive from ContentPageBase.
-        services.AddTransient<AppShell, AppShellViewModel>();
+        services.AddTransient<AppShell>();
+        services.AddTransient<AppShellViewModel>();
 
         var contentPageBaseType = typeof(ContentPageBase);
 

@@ -53,7 +53,7 @@ public class LogSourceEnricher : ILogEventEnricher
 
         // Keeps any "Source" already set on the event, for example one pushed through the log
         // context.
-        _ = logEvent.AddPropertyIfAbsent(propertyFactory.CreateProperty("Source", value));
+        logEvent.AddPropertyIfAbsent(propertyFactory.CreateProperty("Source", value));
     }
 
     private static (string? From, string? To) GetFromMoveNext(MethodBase? method)

@@ -14,7 +14,7 @@ public class ShellNavigationService : INavigationService
         return CurrentShell.GoToAsync(route);
     }
 
-    public Task GoToAsync(string route, params (string Key, object Value)[] parameters)
+    public Task GoToAsync(string route, params (string name, object value)[] parameters)
     {
         if (parameters.Length == 0) {
             return GoToAsync(route);

@@ -86,4 +86,27 @@ public partial class AppLockService : IAppLockService
 		IsLocked = false;
 		Unlocked?.Invoke(this, EventArgs.Empty);
 	}
+
+#if ANDROID
+	/// <summary>
+	/// Asks for the device's own credential (PIN, pattern, password or biometrics); success
+	/// unlocks.
+	/// </summary>
+	private void ShowAuthenticationScreen()
+	{
+		var activity = Platform.CurrentActivity!;
+		var prompt = new BiometricPrompt.Builder(activity)
+			.SetTitle(Resources.Localization.AppResources.LockScreen_ApplicationLocked)
+			.SetAllowedAuthenticators((int)(BiometricManagerAuthenticators.BiometricWeak | BiometricManagerAuthenticators.DeviceCredential))
+			.Build();
+		prompt.Authenticate(new CancellationSignal(), activity.MainExecutor!, new BiometricAuthenticationCallback { OnSuccess = Unlock });
+	}
+#else
+	/// <summary>
+	/// Never reached: IsSupported is false here, so Lock returns first.
+	/// </summary>
+	private void ShowAuthenticationScreen()
+	{
+	}
+#endif
 }

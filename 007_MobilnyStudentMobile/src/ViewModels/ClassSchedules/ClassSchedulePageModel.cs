@@ -124,10 +124,6 @@ public partial class ClassSchedulePageModel : ViewModelBase
 			if (currentlyDisplayedDate.Year != date.Value.Year || currentlyDisplayedDate.Month != date.Value.Month)
 			{
 				await LoadEventsForMonthCommand.ExecuteAsync(date); // Force to load events for the new month
-				// After the new month loads, changing SelectedDate triggers a fresh day selection;
-				// this call itself never fills DayEvents or saves the date.
-				SelectedDate = SelectedDate.AddDays(1); // Force to refresh day events
-				return;
 			}
 			DayEvents.Clear();
 			// Matches on the calendar day only, so the class's time of day is ignored.
@@ -155,7 +151,7 @@ public partial class ClassSchedulePageModel : ViewModelBase
 		}
 		try
 		{
-			await UIService.Navigation.GoToAsync(nameof(Views.ClassSchedules.ClassScheduleEventDetailsPage), (nameof(ClassScheduleDetailsArgs.Id), new ClassScheduleDetailsArgs(scheduleEvent.Id, ScheduleRequest!.Type)));
+			await UIService.Navigation.GoToAsync(nameof(Views.ClassSchedules.ClassScheduleEventDetailsPage), ("Id", new ClassScheduleDetailsArgs(scheduleEvent.Id, ScheduleRequest!.Type)));
 		}
 		catch (Exception e)
 		{

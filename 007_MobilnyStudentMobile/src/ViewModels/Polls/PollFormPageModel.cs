@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using CalvoTro.MobilnyStudent.Core.Shared.Services.Exceptions;
 using CalvoTro.coreTest.MS.Const;
 using CalvoTro.coreTest.MS.Pollings.Dto;
 using CommunityToolkit.Maui.Core.Extensions;
@@ -23,8 +22,6 @@ using MobilnyStudent.Mobile.Events;
 using MobilnyStudent.Mobile.Localization;
 using MobilnyStudent.Mobile.Services;
 using MobilnyStudent.Mobile.Services.Session;
-using MobilnyStudent.Mobile.Views.Base;
-using static CalvoTro.MobilnyStudent.Core.Shared.Services.Exceptions.ValidationFieldAttribute;
 
 namespace MobilnyStudent.Mobile.ViewModels.Polls
 {

@@ -6,7 +6,6 @@ using CommunityToolkit.Mvvm.Input;
 using Microsoft.Extensions.Logging;
 using MobilnyStudent.Core;
 using MobilnyStudent.Core.Services.Students.Profiles;
-using MobilnyStudent.Mobile.Exceptions;
 using MobilnyStudent.Mobile.Resources.Localization;
 using MobilnyStudent.Mobile.Services;
 using MobilnyStudent.Mobile.Services.Session;

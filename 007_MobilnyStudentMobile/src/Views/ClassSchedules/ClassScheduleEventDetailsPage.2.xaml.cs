@@ -1,7 +1,6 @@
 using CommunityToolkit.Maui.Alerts;
 using FontAwesome;
 using Microsoft.Maui.Controls.Xaml;
-using MobilnyStudent.Core.Interfaces.ClassSchedules;
 using MobilnyStudent.Core.Models.ClassSchedules;
 using MobilnyStudent.Mobile.Markup;
 using MobilnyStudent.Mobile.ViewModels.ClassSchedules;
@@ -11,6 +10,7 @@ namespace MobilnyStudent.Mobile.Views.ClassSchedules;
 public partial class ClassScheduleEventDetailsPage : ContentPageBase, IQueryAttributable
 {
 	public ClassScheduleEventDetailsPage(ClassScheduleEventDetailsPageModel viewModel)
+		: base(viewModel)
 	{
 		BindingContext = viewModel;
 
@@ -143,4 +143,18 @@ public partial class ClassScheduleEventDetailsPage : ContentPageBase, IQueryAttr
 
 		InitializeComponent();
 	}
+
+	/// <summary>
+	/// The schedule passes the event and its schedule type under "Id".
+	/// </summary>
+	public async void ApplyQueryAttributes(IDictionary<string, object> query)
+	{
+		var args = GetFromQuery<ClassScheduleDetailsArgs>(query, "Id");
+		await ((ClassScheduleEventDetailsPageModel)BindingContext).InitCommand.ExecuteAsync(args);
+	}
+
+	/// <summary>
+	/// The lecturer row comes from the "LoadDataTemplate" registered in the constructor.
+	/// </summary>
+	private object CreateLecturerView() => ((DataTemplate)Resources["LoadDataTemplate"]).CreateContent();
 }

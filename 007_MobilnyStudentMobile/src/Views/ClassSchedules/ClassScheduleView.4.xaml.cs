@@ -118,6 +118,27 @@ public partial class ClassScheduleView : ContentView
 	}
 
 	/// <summary>
+	/// One lecturer line of a class entry: degree, first and last name.
+	/// </summary>
+	private object LoadLecturerItemTemplate()
+	{
+		var degreeSpan = new Span();
+		degreeSpan.SetBinding(Span.TextProperty, new Binding("Degree"));
+		var firstNameSpan = new Span();
+		firstNameSpan.SetBinding(Span.TextProperty, new Binding("FirstName"));
+		var lastNameSpan = new Span();
+		lastNameSpan.SetBinding(Span.TextProperty, new Binding("LastName"));
+
+		return new Label
+		{
+			FormattedText = new FormattedString
+			{
+				Spans = { degreeSpan, new Span { Text = " " }, firstNameSpan, new Span { Text = " " }, lastNameSpan }
+			}
+		};
+	}
+
+	/// <summary>
 	/// Looks in this view's resources first, then the application's, so a local key overrides an
 	/// app-wide one; returns null when neither holds it.
 	/// </summary>

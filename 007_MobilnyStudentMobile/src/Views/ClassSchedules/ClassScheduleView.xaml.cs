@@ -1,6 +1,7 @@
 using DevExpress.Maui.Editors;
 using MobilnyStudent.Core.Extensions;
 using MobilnyStudent.Core.Models.ClassSchedules;
+using MobilnyStudent.Mobile.Extensions;
 using MobilnyStudent.Mobile.ViewModels.ClassSchedules;
 using MobilnyStudent.Mobile.Localization;
 using Color = Microsoft.Maui.Graphics.Color;
@@ -12,6 +13,8 @@ public partial class ClassScheduleView : ContentView
     public ClassScheduleView()
     {
         InitializeComponent();
+        // The XAML leaves the day's class row to LoadEventItemTemplate.
+        BindableLayout.SetItemTemplate(DayEventsLayout, new DataTemplate(LoadEventItemTemplate));
     }
 
     /// <summary>
@@ -39,8 +42,8 @@ public partial class ClassScheduleView : ContentView
         var date = Model.SelectedDate;
 
         if (Model.Events
-            .Where(x => x.BeginTime.Date == date.Date)
-            .Any(x => x.BeginTime.Date == e.Date.Date))
+            .Where(x => x.Date.Date == date.Date)
+            .Any(x => x.Date.Date == e.Date.Date))
         {
             // If a colour key is missing from the app resources, the cell falls back to
             // transparent instead of failing.

@@ -1,4 +1,3 @@
-using MobilnyStudent.Mobile.Logger;
 using MobilnyStudent.Mobile.ViewModels.Polls;
 
 namespace MobilnyStudent.Mobile.Views.Polls;

@@ -1,4 +1,3 @@
-using MobilnyStudent.Mobile.Utilities;
 using MobilnyStudent.Mobile.ViewModels;
 using MobilnyStudent.Mobile.ViewModels.Settings;
 
@@ -10,7 +9,7 @@ namespace MobilnyStudent.Mobile.Views.Settings
         /// Takes the settings page model, whose commands and list the XAML binds to.
         /// </summary>
         public SettingsPage(SettingsPageModel pageModel)
-          : base((PageModelBase)pageModel)
+          : base(pageModel)
         {
             // Builds the XAML tree; the cast base constructor has already set the page model.
             this.InitializeComponent();

@@ -175,7 +175,7 @@ public partial class SyllabusDetailsPageModel : ViewModelBase
             };
 
             await this.UIService.Navigation.GoToAsync(
-                nameof(Pages.Students.Syllabuses.SubjectSyllabusPage),
+                nameof(Views.Students.Syllabuses.SubjectSyllabusPage),
                 parameters);
         }
         catch (Exception ex)

@@ -82,7 +82,7 @@ public partial class SyllabusesPageModel : ViewModelBase
             };
 
             await this.UIService.Navigation.GoToAsync(
-                nameof(Pages.Students.Syllabuses.SyllabusDetailsPage),
+                nameof(Views.Students.Syllabuses.SyllabusDetailsPage),
                 parameters);
         }
         catch (Exception ex)

@@ -3,14 +3,25 @@ using MobilnyStudent.Mobile.ViewModels.Students.Scholarships;
 
 namespace MobilnyStudent.Mobile.Views.Students.Scholarships;
 
-public partial class ScholarshipDetailsPage : ContentPageBase
+public partial class ScholarshipDetailsPage : ContentPageBase, IQueryAttributable
 {
-	public ScholarshipDetailsPage(ScholarshipDetailsPageModel viewModel)
+	private readonly ScholarshipDetailsPageModel _pageModel;
+
+	public ScholarshipDetailsPage(ScholarshipDetailsPageModel viewModel) : base(viewModel)
 	{
 		InitializeComponent();
 
 		// Binding lives in the XAML; the page takes its view model from the constructor.
-		BindingContext = viewModel;
+		_pageModel = viewModel;
+	}
+
+	/// <summary>
+	/// The scholarships list passes the scholarship's "Id".
+	/// </summary>
+	public async void ApplyQueryAttributes(IDictionary<string, object> query)
+	{
+		var id = GetFromQuery<int>(query, "Id");
+		await _pageModel.InitCommand.ExecuteAsync(id);
 	}
 
     private async void BackButton_Clicked(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using Microsoft.Maui.Controls.Internals;
 using Microsoft.Maui.Controls.Xaml;
 using Microsoft.Maui.Layouts;
 using MobilnyStudent.Mobile.Markup;
-using MobilnyStudent.Mobile.Views.Students.Schedule;
 using MobilnyStudent.Core.Models.Students.Subjects;
 
 namespace MobilnyStudent.Mobile.Views.Students.Subjects;
@@ -16,9 +15,39 @@ public partial class SubjectFormView : ContentView
     private SubjectFormView SubjectFormDetails;
     private Button GoToScheduleButton;
 
+    public static readonly BindableProperty ModelProperty =
+        BindableProperty.Create(nameof(Model), typeof(SubjectModuleDetails), typeof(SubjectFormView));
+
+    public static readonly BindableProperty OpenScheduleCommandProperty =
+        BindableProperty.Create(nameof(OpenScheduleCommand), typeof(System.Windows.Input.ICommand), typeof(SubjectFormView));
+
+    public static readonly BindableProperty OpenLecturerProfileCommandProperty =
+        BindableProperty.Create(nameof(OpenLecturerProfileCommand), typeof(System.Windows.Input.ICommand), typeof(SubjectFormView));
+
     public SubjectFormView()
     {
         this.InitializeComponent();
+    }
+
+    public SubjectModuleDetails Model
+    {
+        get => (SubjectModuleDetails)GetValue(ModelProperty);
+        set => SetValue(ModelProperty, value);
+    }
+
+    /// <summary>
+    /// Its CanExecute switches the schedule button, whose visibility follows IsEnabled.
+    /// </summary>
+    public System.Windows.Input.ICommand OpenScheduleCommand
+    {
+        get => (System.Windows.Input.ICommand)GetValue(OpenScheduleCommandProperty);
+        set => SetValue(OpenScheduleCommandProperty, value);
+    }
+
+    public System.Windows.Input.ICommand OpenLecturerProfileCommand
+    {
+        get => (System.Windows.Input.ICommand)GetValue(OpenLecturerProfileCommandProperty);
+        set => SetValue(OpenLecturerProfileCommandProperty, value);
     }
 
     /// <summary>
@@ -161,5 +190,67 @@ public partial class SubjectFormView : ContentView
         // Throws if no application is running or the key is missing from application resources, so
         // views must be built after resources load.
         return (T)Application.Current!.Resources[key];
+    }
+
+    /// <summary>
+    /// A lecturer row; a tap opens the lecturer's profile through the view's command.
+    /// </summary>
+    private sealed class LecturersTemplate
+    {
+        public SubjectFormView root = null!;
+
+        public object LoadDataTemplate()
+        {
+            var tap = new TapGestureRecognizer { NumberOfTapsRequired = 1 };
+            tap.SetBinding(TapGestureRecognizer.CommandProperty, new Binding(nameof(OpenLecturerProfileCommand), source: root));
+            tap.SetBinding(TapGestureRecognizer.CommandParameterProperty, new Binding("."));
+
+            var grid = new Grid
+            {
+                ColumnDefinitions = { new ColumnDefinition(GridLength.Star), new ColumnDefinition(GridLength.Auto) },
+                GestureRecognizers = { tap }
+            };
+            var name = new Label();
+            name.SetBinding(Label.TextProperty, "FullName");
+            var chevron = new Label { FontFamily = "FontAwesomeIcons", Text = "\uF054" };
+            chevron.SetBinding(SemanticProperties.DescriptionProperty, Localize("A_ChevronRight"));
+            Grid.SetColumn(chevron, 1);
+            grid.Children.Add(name);
+            grid.Children.Add(chevron);
+            return grid;
+        }
+    }
+
+    /// <summary>
+    /// A grade row: name, date and the grade itself.
+    /// </summary>
+    private class GradesTemplate
+    {
+        public SubjectFormView root = null!;
+
+        public object LoadDataTemplate()
+        {
+            var grid = new Grid
+            {
+                ColumnDefinitions = { new ColumnDefinition(GridLength.Star), new ColumnDefinition(GridLength.Auto), new ColumnDefinition(GridLength.Auto) },
+                ColumnSpacing = 10
+            };
+            var name = new Label();
+            name.SetBinding(Label.TextProperty, "Name");
+            var date = new Label();
+            date.SetBinding(Label.TextProperty, new Binding("Date", converter: GetResource<IValueConverter>("FormattedStringConverter")));
+            Grid.SetColumn(date, 1);
+            var grade = new Label { FontFamily = "InterSemiBold" };
+            grade.SetBinding(Label.TextProperty, "GradeSymbol");
+            Grid.SetColumn(grade, 2);
+            grid.Children.Add(name);
+            grid.Children.Add(date);
+            grid.Children.Add(grade);
+            return grid;
+        }
+    }
+
+    private sealed class PartialGradesTemplate : GradesTemplate
+    {
     }
 }

@@ -8,8 +8,6 @@ using MobilnyStudent.Mobile.ViewModels.Students.Subjects;
 
 namespace MobilnyStudent.Mobile.Views.Students.Subjects;
 
-// ReSharper disable once UnusedType.Global - used in xaml
-[XamlFilePath("Views\\Students\\Subjects\\SubjectsPage.xaml")]
 public partial class SubjectsPage : ContentPageBase
 {
     /// <summary>
@@ -58,7 +56,7 @@ public partial class SubjectsPage : ContentPageBase
         var passFormLabel = new Label();
         passFormLabel.SetBinding(Label.TextProperty, new Binding("PassForm"));
         passFormLabel.SetBinding(VisualElement.IsVisibleProperty,
-            new Binding("Form", converter: FindConverter("IsStringNotNullOrEmptyConverter")));
+            new Binding("PassForm", converter: FindConverter("IsStringNotNullOrEmptyConverter")));
         detailsStack.Children.Add(passFormLabel);
 
         var ectsLabel = new Label();
@@ -121,7 +119,7 @@ public partial class SubjectsPage : ContentPageBase
         signUpButton.Triggers.Add(new DataTrigger(typeof(Button))
         {
             Binding = new Binding("SignUpAction"),
-            Value = SubjectSignUpAction.SignUp,
+            Value = SubjectSignUpAction.Add,
             Setters = { new Setter { Property = VisualElement.IsVisibleProperty, Value = true } }
         });
         actions.Children.Add(signUpButton);
@@ -136,7 +134,7 @@ public partial class SubjectsPage : ContentPageBase
         signOutButton.Triggers.Add(new DataTrigger(typeof(Button))
         {
             Binding = new Binding("SignUpAction"),
-            Value = SubjectSignUpAction.SignOut,
+            Value = SubjectSignUpAction.Delete,
             Setters = { new Setter { Property = VisualElement.IsVisibleProperty, Value = true } }
         });
         actions.Children.Add(signOutButton);

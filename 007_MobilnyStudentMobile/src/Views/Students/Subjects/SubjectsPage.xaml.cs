@@ -9,5 +9,7 @@ public partial class SubjectsPage : ContentPageBase
     public SubjectsPage(SubjectsPageModel pageModel) : base(pageModel)
     {
         InitializeComponent();
+        // The XAML leaves the subject row to CreateSubjectItem.
+        SubjectsCollectionView.ItemTemplate = new DataTemplate(CreateSubjectItem);
     }
 }
