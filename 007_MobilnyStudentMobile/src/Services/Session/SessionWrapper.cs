@@ -28,7 +28,7 @@ public class SessionWrapper
 
     // Theming
     private string? _themeName;
-    private AppTheme _themeVariant;
+    private AppTheme? _themeVariant;
 
     // Preferences
     private int? _fontSize;
@@ -39,11 +39,11 @@ public class SessionWrapper
     // Academy
     private int? _academyId;
     private User? _user;
-    private bool _firebaseEnabled;
+    private bool? _firebaseEnabled;
     private string? _lastFirebaseTopic;
 
     // Special flags
-    private bool _appLockEnabled;
+    private bool? _appLockEnabled;
 
     // Normal properties
     public string ThemeName
@@ -54,9 +54,8 @@ public class SessionWrapper
     }
     public AppTheme ThemeVariant
     {
-        // For non-nullable value types the field is never null, so the stored value is never read;
-        // the in-memory default wins until a set happens.
-        get => GetCachedValue(ref _themeVariant, "ThemeVariant");
+        // The nullable field stays null until read or set, so a restart reads the stored value.
+        get => GetCachedValue(ref _themeVariant, "ThemeVariant") ?? AppTheme.Unspecified;
         set => SetCachedValue(ref _themeVariant, "ThemeVariant", value);
     }
     public int FontSize
@@ -103,7 +102,7 @@ public class SessionWrapper
     }
     public bool FirebaseEnabled
     {
-        get => GetCachedValue(ref _firebaseEnabled, "FirebaseEnabled");
+        get => GetCachedValue(ref _firebaseEnabled, "FirebaseEnabled") ?? false;
         set => SetCachedValue(ref _firebaseEnabled, "FirebaseEnabled", value);
     }
     public string? LastFirebaseTopic
@@ -120,7 +119,7 @@ public class SessionWrapper
 
     public bool AppLockEnabled
     {
-        get => GetCachedValue(ref _appLockEnabled, "AppLockEnabled");
+        get => GetCachedValue(ref _appLockEnabled, "AppLockEnabled") ?? false;
         set => SetCachedValue(ref _appLockEnabled, "AppLockEnabled", value);
     }
 
