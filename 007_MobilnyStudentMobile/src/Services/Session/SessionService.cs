@@ -129,8 +129,7 @@ public class SessionService
                 await _sessionService.LogoutAsync(authConfig, oAuthData, cancellationToken);
             }
 
-            // The topic has to be read before Clear below, which resets FirebaseEnabled and so
-            // makes unsubscribing return early.
+            // The topic is read before Clear below, which resets the session.
             if (loginConfiguration is not null && user is not null && !string.IsNullOrEmpty(_sessionWrapper.LastFirebaseTopic)) {
                 UnsubscribeFromPushNotifications(_sessionWrapper.LastFirebaseTopic);
             }
@@ -227,14 +226,14 @@ public class SessionService
     {
         _logger.LogDebug("Unsubscribing from push notifications");
 
-        if (!_sessionWrapper.FirebaseEnabled || !Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.IsSupported) {
-            _logger.LogWarning("Firebase is not supported or enabled");
+        // Only the topic is needed: a stale topic is dropped at login while push is still
+        // reported as disabled.
+        if (string.IsNullOrEmpty(topic) || !Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.IsSupported) {
+            _logger.LogWarning("Firebase is not supported or no topic is subscribed");
             return;
         }
 
         _ = Task.Run(async () => {
-            // The flag is cleared before the call, so a second unsubscribe in the meantime returns
-            // early.
             _sessionWrapper.FirebaseEnabled = false;
 
             await Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.Current.UnsubscribeFromTopicAsync(topic);

@@ -757,9 +757,9 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                         }
                         else
                         {
-                            // Unchecking removes the answer only from the current-section list.
-                            // Its row stays in the set with "T" and is still saved.
+                            // Unchecking removes the answer from the set too, so it is not saved.
                             _currentAnswers.Remove(currentAnswer);
+                            answerSet.Answers.Remove(currentAnswer);
                         }
 
                         UpdateDependencies();
@@ -827,8 +827,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 trueRadioButton.CheckedChanged += (a, b) =>
                 {
                     // Both handlers fire on any change of their button, including when it is
-                    // unchecked. The value ends up as whichever handler ran last.
-                    answer.Value = "T";
+                    // unchecked, so each writes what its own state means.
+                    answer.Value = b.Value ? "T" : "N";
                     UpdateDependencies();
                 };
 
@@ -842,7 +842,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 falseRadioButton.SetDynamicResource(VisualElement.StyleProperty, "TaldanoRadioButtonBase");
                 falseRadioButton.CheckedChanged += (a, b) =>
                 {
-                    answer.Value = "N";
+                    answer.Value = b.Value ? "N" : "T";
                     UpdateDependencies();
                 };
 
@@ -859,9 +859,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             checkBox.SetDynamicResource(VisualElement.StyleProperty, "TaldanoCheckBoxBase");
             checkBox.CheckedChanged += (sender, _) =>
             {
-                // A plain checkbox stores a bool, not "T" or "N", so dependencies and the initial
-                // IsChecked check do not treat it as checked.
-                answer.Value = (sender as TaldanoCheckBox)?.IsChecked ?? false;
+                // Stored as "T" or "N", as the dependencies and the initial IsChecked read it.
+                answer.Value = (sender as TaldanoCheckBox)?.IsChecked == true ? "T" : "N";
                 UpdateDependencies();
             };
 
@@ -991,9 +990,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             foreach (var field in requiredFields)
             {
                 var answers = Model.AnswerSets.Select(a => a.Answers.FirstOrDefault(x => x.FieldId == field.Id));
-                // Every answer set must have an answer row for the field. A set with no row yields
-                // null here, so reading x.Value would throw.
-                if (field.Required && answers.Any(x => string.IsNullOrEmpty(x.Value?.ToString())))
+                // A set with no answer row for the field counts as unanswered.
+                if (field.Required && answers.Any(x => string.IsNullOrEmpty(x?.Value?.ToString())))
                 {
                     return false;
                 }
@@ -1007,11 +1005,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 var answerItems = Model.AnswerSets.SelectMany(x => x.Answers.Where(x => x.FieldId == field.Id)).ToList();
                 if (field.DictionaryId != null)
                 {
-                    foreach (var item in field.DictionaryItems)
-                    {
-                        //Odpowiedzi do pól słownikowych
-                        answerItems = Model.AnswerSets.SelectMany(x => x.Answers.Where(x => x.KeyId == item.Id)).ToList();
-                    }
+                    //Odpowiedzi do pól słownikowych
+                    answerItems = Model.AnswerSets.SelectMany(x => x.Answers.Where(x => field.DictionaryItems.Any(item => item.Id == x.KeyId))).ToList();
                 }
 
                 if (field.Required)
