@@ -146,7 +146,8 @@ public class Api(Store s)
 
         // Academy
         Get<RequestDto>("MS/GetHelp", (a, r) => s.Configuration.Help);
-        Get<RequestDto>("Overall/GetSemesters", (a, r) => new MsSemestersDto { Semesters = s.Semesters.Cast<MsSemesterDto>().ToList() });
+        // Newest first, as the academy's API lists them (part 005 reverses them).
+        Get<RequestDto>("Overall/GetSemesters", (a, r) => new MsSemestersDto { Semesters = s.Semesters.Cast<MsSemesterDto>().Reverse().ToList() });
         Get<RequestIdDto>("BuildingsClassroomsData/GetBuildings", (a, r) => new MsBuildingsDataDto { Buildings = s.Buildings });
 
         // Dashboard and finances

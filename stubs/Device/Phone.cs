@@ -83,7 +83,11 @@ public sealed class Phone
         }
     }
 
-    public void Sleep() => ((IWindow)Window).Stopped();
+    public void Sleep()
+    {
+        ((IWindow)Window).Deactivated();
+        ((IWindow)Window).Stopped();
+    }
 
     public void Resume()
     {
@@ -357,11 +361,8 @@ public sealed class Phone
                 check.IsChecked = !check.IsChecked;
                 break;
             case View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } tap:
-                if (tap.Command?.CanExecute(tap.CommandParameter) == true)
-                {
-                    tap.Command.Execute(tap.CommandParameter);
-                }
-                typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)?
+                // SendTapped runs the command and raises Tapped, as a platform's tap does.
+                typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!
                     .Invoke(tap, [view, null]);
                 break;
             case View { Parent: CollectionView list } item:

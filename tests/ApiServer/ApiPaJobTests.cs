@@ -437,11 +437,11 @@ public class ApiPaJobTests
     }
 
     [Fact]
-    public async Task Dormitory_GetSemesters_lists_the_newest_first()
+    public async Task Dormitory_GetSemesters_lists_the_newest_last()
     {
         await using var api = await StartAsync();
 
-        Assert.Equal([3, 2, 1], (await api.Get<IDormitoriesService>().GetSemestersAsync(default)).Select(x => x.Id));
+        Assert.Equal([1, 2, 3], (await api.Get<IDormitoriesService>().GetSemestersAsync(default)).Select(x => x.Id));
     }
 
     [Fact]

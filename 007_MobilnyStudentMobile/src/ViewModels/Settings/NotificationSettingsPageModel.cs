@@ -1,4 +1,5 @@
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.Extensions.Logging;
 using MobilnyStudent.Mobile.Events;
 using MobilnyStudent.Mobile.Resources.Localization;
@@ -20,6 +21,7 @@ public partial class NotificationSettingsPageModel : ViewModelBase, CommunityToo
     {
         _logger = logger;
         _sessionService = sessionService;
+        Messenger.Register<PushNotificationStatusChangedEvent>(this);
     }
 
     [RelayCommand]
