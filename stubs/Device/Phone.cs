@@ -69,20 +69,6 @@ public sealed class Phone
         return this;
     }
 
-    /// <summary>
-    /// Delivers a push as the messaging server would: to each topic the app subscribed to, with the push's type
-    /// in the data where the app reads it.
-    /// </summary>
-    public void Push(string type, string title)
-    {
-        var messaging = CrossFirebaseCloudMessaging.Device;
-        foreach (var topic in messaging.Topics)
-        {
-            bool told = messaging.Deliver(topic, new FCMNotification(title, title, new Dictionary<string, string> { ["pushType"] = type }));
-            Log($"push {type} \"{title}\" to {topic}: {(told ? "delivered" : "not delivered")}");
-        }
-    }
-
     public void Sleep()
     {
         ((IWindow)Window).Deactivated();
@@ -129,6 +115,15 @@ public sealed class Phone
 
     /// <summary>What a renderer would do: create the Shell's current content and give the shown pages a handler.</summary>
     private void Realize()
+    {
+        // The app navigates on its own threads while the screen is read on another: one renderer pass at a time.
+        lock (_shells)
+        {
+            RealizeShown();
+        }
+    }
+
+    private void RealizeShown()
     {
         if (Window.Page is not Page root)
         {
@@ -179,6 +174,13 @@ public sealed class Phone
             foreach (var item in FlyoutItems())
             {
                 text.AppendLine($"  ({item.Title})");
+            }
+            foreach (var (element, depth) in FlyoutViews().SelectMany(v => Walk(v, 1)))
+            {
+                if (Describe(element) is { Length: > 0 } line)
+                {
+                    text.Append(' ', depth).AppendLine(line);
+                }
             }
         }
         foreach (var toolbar in page.ToolbarItems)
@@ -322,10 +324,10 @@ public sealed class Phone
     public void Tap(string text)
     {
         Screen();
-        if (Shell?.FlyoutIsPresented == true && FlyoutItems().FirstOrDefault(i => Matches(i.Title, text)) is { } flyout)
+        if (Shell?.FlyoutIsPresented == true && FlyoutItems().Where(i => Matches(i.Title, text)).Select(i => i.Element).FirstOrDefault() is { } flyout)
         {
             Shell.FlyoutIsPresented = false;
-            ((IShellController)Shell).OnFlyoutItemSelected(flyout.Element);
+            ((IShellController)Shell).OnFlyoutItemSelected(flyout);
             return;
         }
         if (CurrentPage.ToolbarItems.FirstOrDefault(t => Matches(t.Text, text)) is { } toolbar)
@@ -334,7 +336,7 @@ public sealed class Phone
             return;
         }
         Element? target = null;
-        foreach (var (element, _) in Walk(CurrentPage, 0))
+        foreach (var (element, _) in FlyoutViews().Append(CurrentPage).SelectMany(v => Walk(v, 0)))
         {
             bool touchable = element is Button or RadioButton or Switch or CheckBox
                 || element is View { GestureRecognizers.Count: > 0 }
@@ -349,6 +351,10 @@ public sealed class Phone
             case null:
                 throw new InvalidOperationException($"Nothing to tap shows \"{text}\"; the screen is:\n{Screen()}");
             case Button button:
+                if (Shell != null && FlyoutViews().Any(v => v == button || ((IVisualTreeElement)v).GetVisualTreeDescendants().Contains(button)))
+                {
+                    Shell.FlyoutIsPresented = false;
+                }
                 ((IButton)button).Clicked();
                 break;
             case RadioButton radio:
@@ -416,6 +422,11 @@ public sealed class Phone
             Shell.FlyoutIsPresented = true;
         }
     }
+
+    /// <summary>The flyout's header and footer, while the flyout is open.</summary>
+    private IEnumerable<Element> FlyoutViews() => Shell?.FlyoutIsPresented == true
+        ? new[] { Shell.FlyoutHeader, Shell.FlyoutFooter }.OfType<Element>()
+        : [];
 
     private IEnumerable<(string? Title, Element Element)> FlyoutItems() =>
         ((IShellController)Shell!).GenerateFlyoutGrouping().SelectMany(g => g).OfType<Element>()
