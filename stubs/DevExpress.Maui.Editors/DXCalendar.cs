@@ -6,7 +6,7 @@ using System.Windows.Input;
 
 namespace DevExpress.Maui.Editors;
 
-public class DXCalendar : ContentView
+public class DXCalendar : ContentView, IVisualTreeElement
 {
     public static readonly BindableProperty ShowTrailingDaysProperty = Create(nameof(ShowTrailingDays), typeof(bool), false);
     public static readonly BindableProperty FirstDayOfWeekProperty = Create(nameof(FirstDayOfWeek), typeof(DayOfWeek), DayOfWeek.Sunday);
@@ -27,6 +27,7 @@ public class DXCalendar : ContentView
 
     private readonly List<Element> _ancestors = new();
     private bool _drawing;
+    private bool _stale;
 
     public event EventHandler<CustomSelectableCellAppearanceEventArgs>? CustomDayCellAppearance;
     public event EventHandler<CustomSelectableCellAppearanceEventArgs>? CustomMonthCellAppearance;
@@ -109,8 +110,20 @@ public class DXCalendar : ContentView
     {
         if (e.PropertyName == nameof(IsVisible))
         {
+            // A platform draws a view that was shown on its next layout pass, once the code that showed it has run:
+            // here, when the screen next reads the calendar.
+            _stale = true;
+        }
+    }
+
+    IReadOnlyList<IVisualTreeElement> IVisualTreeElement.GetVisualChildren()
+    {
+        if (_stale)
+        {
+            _stale = false;
             Draw();
         }
+        return Content is null ? [] : [Content];
     }
 
     /// <summary>
