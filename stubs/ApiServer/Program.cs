@@ -628,7 +628,7 @@ public class Api(Store s)
         {
             Id = x.Id,
             ArrearsState = arrears,
-            ArrearsIsOverLimit = arrears.Arrears.Count > 0,
+            ArrearsIsCloseToLimit = arrears.Arrears.Count > 0,
             ArrearsAffectedStuds = StudsOf(a).ToDictionary(y => y.Id, y => Arrears(y).Arrears.Count > 0),
             CourseOfStudy = x.Summary,
             Schoolarship = new MsSchoolarshipForDashboardDto
