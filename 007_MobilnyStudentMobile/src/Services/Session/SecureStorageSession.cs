@@ -23,7 +23,10 @@ public class SecureStorageSession : ISession
     /// </summary>
     public void Set<T>(string key, T value)
     {
-        _sessionData[key] = JsonSerializer.Serialize(value);
+        lock (_sessionData)
+        {
+            _sessionData[key] = JsonSerializer.Serialize(value);
+        }
     }
     /// <summary>
     /// Returns default when the key is unknown, was removed or cleared, or its JSON no longer fits
@@ -31,7 +34,12 @@ public class SecureStorageSession : ISession
     /// </summary>
     public T Get<T>(string key)
     {
-        if (!_sessionData.TryGetValue(key, out string data) || data == null)
+        string data;
+        lock (_sessionData)
+        {
+            _sessionData.TryGetValue(key, out data);
+        }
+        if (data == null)
         {
             return default;
         }
@@ -50,28 +58,41 @@ public class SecureStorageSession : ISession
     /// </summary>
     public void Remove(string key)
     {
-        _sessionData[key] = null;
-    }
-    public void Clear()
-    {
-        foreach (string key in _sessionData.Keys)
+        lock (_sessionData)
         {
             _sessionData[key] = null;
         }
     }
+    public void Clear()
+    {
+        lock (_sessionData)
+        {
+            foreach (string key in _sessionData.Keys)
+            {
+                _sessionData[key] = null;
+            }
+        }
+    }
+    /// <summary>
+    /// Push subscription saves from a background task while the app saves on its own thread, so every
+    /// access to the entries takes their lock.
+    /// </summary>
     public void Save()
     {
-        foreach (KeyValuePair<string, string> entry in _sessionData)
+        lock (_sessionData)
         {
-            if (entry.Value == null)
+            foreach (KeyValuePair<string, string> entry in _sessionData)
             {
-                _sessionData.Remove(entry.Key);
-                continue;
+                if (entry.Value == null)
+                {
+                    _sessionData.Remove(entry.Key);
+                    continue;
+                }
+                _storage.Set(GetCompositeKey(entry.Key), entry.Value);
             }
-            _storage.Set(GetCompositeKey(entry.Key), entry.Value);
+            // The key list is stored under its own name so Load knows which entries to read back.
+            _storage.Set(Keys, _sessionData.Keys.ToArray());
         }
-        // The key list is stored under its own name so Load knows which entries to read back.
-        _storage.Set(Keys, _sessionData.Keys.ToArray());
     }
     /// <summary>
     /// Load adds to the entries already in memory, so it is meant to run once on an empty session.
