@@ -990,8 +990,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             foreach (var field in requiredFields)
             {
                 var answers = Model.AnswerSets.Select(a => a.Answers.FirstOrDefault(x => x.FieldId == field.Id));
-                // A set with no answer row for the field counts as unanswered.
-                if (field.Required && answers.Any(x => string.IsNullOrEmpty(x?.Value?.ToString())))
+                // A set with no answer row for the field does not show it and is skipped.
+                if (field.Required && answers.Any(x => x != null && string.IsNullOrEmpty(x.Value?.ToString())))
                 {
                     return false;
                 }
@@ -1001,20 +1001,15 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             var nextQuestions = Model.Schema.Sections.SelectMany(x => x.Questions).SelectMany(x => x.Fields).ToList();
             foreach (var field in nextQuestions)
             {
-                //Odpowiedzi na bieżące pytanie
-                var answerItems = Model.AnswerSets.SelectMany(x => x.Answers.Where(x => x.FieldId == field.Id)).ToList();
-                if (field.DictionaryId != null)
-                {
-                    //Odpowiedzi do pól słownikowych
-                    answerItems = Model.AnswerSets.SelectMany(x => x.Answers.Where(x => field.DictionaryItems.Any(item => item.Id == x.KeyId))).ToList();
-                }
+                //Odpowiedzi na bieżące pytanie, w każdym zestawie
+                // A set that shows the field needs one filled row for it; a dictionary field with
+                // several choices has a row per checked item beside its empty one.
+                var unanswered = Model.AnswerSets.Any(set => set.Answers.Any(x => x.FieldId == field.Id)
+                    && set.Answers.Where(x => x.FieldId == field.Id).All(x => string.IsNullOrEmpty(x.Value?.ToString())));
 
-                if (field.Required)
+                if (field.Required && unanswered)
                 {
-                    if (answerItems.Any(x => string.IsNullOrEmpty(x.Value?.ToString())))
-                    {
-                        return false;
-                    }
+                    return false;
                 }
             }
 
