@@ -98,7 +98,7 @@ public sealed class AppFixture : IAsyncDisposable
         await LoginAsync();
         await Phone.WaitForAsync("Kontynuuj");
         Phone.Tap("Kontynuuj");
-        await Phone.WaitForAsync("Wypełnij później");
+        await Phone.WaitForAsync("Ocena zajęć - semestr zimowy 2026/2027");
         Phone.Tap("Wypełnij później");
         return await Phone.WaitForAsync("Pulpit");
     }
