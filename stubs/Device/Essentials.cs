@@ -33,7 +33,7 @@ public class Essentials(Phone phone) : IPreferences, ISecureStorage, IAppInfo, I
         Hook(typeof(SemanticScreenReader), "SetDefault", this);
         Hook(typeof(VersionTracking), "SetDefault", null);
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)!
-            .Invoke(null, [new Func<bool>(() => true), new Action<Action>(a => a())]);
+            .Invoke(null, [new Func<bool>(() => phone.Main.IsMainThread), new Action<Action>(a => phone.Main.Dispatch(a))]);
     }
 
     private static void Hook(Type type, string name, object? value) =>

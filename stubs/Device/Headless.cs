@@ -1,5 +1,6 @@
 // Device stand-in: the headless part of the phone's host (handlers, dispatcher, animation ticker, dialogs),
 // so that the app's own pages run on plain net10.0 without a platform or renderer.
+using System.Collections.Concurrent;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Animations;
 using Microsoft.Maui.Controls.Internals;
@@ -20,28 +21,94 @@ public class HeadlessViewHandler() : ViewHandler<IView, object>(new PropertyMapp
     protected override object CreatePlatformView() => new();
 }
 
-/// <summary>Runs every dispatched action at once, on the calling thread.</summary>
-public class InlineDispatcher : IDispatcher, IDispatcherProvider
+/// <summary>
+/// The phone's main thread: one thread runs the app's UI work in order, as a platform's main loop does; work from
+/// other threads (the app's awaits, the screen's readers) is queued to it.
+/// </summary>
+public class MainLoop : SynchronizationContext, IDispatcher, IDispatcherProvider
 {
-    public bool IsDispatchRequired => false;
+    private readonly BlockingCollection<Action> _queue = new();
+    private readonly Thread _thread;
+
+    public MainLoop(TextWriter log)
+    {
+        _thread = new Thread(() =>
+        {
+            SetSynchronizationContext(this);
+            foreach (var action in _queue.GetConsumingEnumerable())
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    // A phone would close the app here; the stand-in reports it and goes on.
+                    lock (log)
+                    {
+                        log.WriteLine($"[device] unhandled: {e}");
+                    }
+                }
+            }
+        }) { IsBackground = true, Name = "main" };
+        _thread.Start();
+    }
+
+    public bool IsMainThread => Thread.CurrentThread == _thread;
+
+    public override void Post(SendOrPostCallback d, object? state) => _queue.Add(() => d(state));
+
+    public override void Send(SendOrPostCallback d, object? state) => Run(() => d(state));
+
+    public override SynchronizationContext CreateCopy() => this;
+
+    /// <summary>Runs <paramref name="work"/> on the main thread and waits for it.</summary>
+    public T Run<T>(Func<T> work)
+    {
+        if (IsMainThread)
+        {
+            return work();
+        }
+        var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+        _queue.Add(() =>
+        {
+            try
+            {
+                done.SetResult(work());
+            }
+            catch (Exception e)
+            {
+                done.SetException(e);
+            }
+        });
+        return done.Task.GetAwaiter().GetResult();
+    }
+
+    public void Run(Action work) => Run(() =>
+    {
+        work();
+        return true;
+    });
+
+    public bool IsDispatchRequired => !IsMainThread;
 
     public bool Dispatch(Action action)
     {
-        action();
+        _queue.Add(action);
         return true;
     }
 
     public bool DispatchDelayed(TimeSpan delay, Action action)
     {
-        Task.Delay(delay).ContinueWith(_ => action());
+        Task.Delay(delay).ContinueWith(_ => Dispatch(action));
         return true;
     }
 
-    public IDispatcherTimer CreateTimer() => new Timer();
+    public IDispatcherTimer CreateTimer() => new Timer(this);
 
     public IDispatcher? GetForCurrentThread() => this;
 
-    private sealed class Timer : IDispatcherTimer
+    private sealed class Timer(MainLoop loop) : IDispatcherTimer
     {
         private System.Threading.Timer? _timer;
 
@@ -56,7 +123,7 @@ public class InlineDispatcher : IDispatcher, IDispatcherProvider
             {
                 Stop();
             }
-            Tick?.Invoke(this, EventArgs.Empty);
+            loop.Dispatch(() => Tick?.Invoke(this, EventArgs.Empty));
         }, null, Interval, IsRepeating ? Interval : Timeout.InfiniteTimeSpan);
 
         public void Stop()

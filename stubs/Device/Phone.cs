@@ -19,7 +19,11 @@ public sealed class Phone
     {
         Folder = Directory.CreateDirectory(folder).FullName;
         Output = output ?? TextWriter.Null;
+        Main = new MainLoop(Output);
     }
+
+    /// <summary>The phone's main thread: the app's UI work, the screen and every touch run on it, one at a time.</summary>
+    public MainLoop Main { get; }
 
     public string Folder { get; }
     public TextWriter Output { get; }
@@ -40,7 +44,9 @@ public sealed class Phone
         Window.Navigation.ModalStack.LastOrDefault() ?? Shell?.CurrentPage ?? Window.Page!;
 
     /// <summary>Boots the phone and starts the app: OS services, dispatcher, the app's own start, the window.</summary>
-    public Phone Start(Func<MauiApp> createMauiApp)
+    public Phone Start(Func<MauiApp> createMauiApp) => Main.Run(() => StartOnMain(createMauiApp));
+
+    private Phone StartOnMain(Func<MauiApp> createMauiApp)
     {
         new Essentials(this).Install();
         Toast.Showing += toast =>
@@ -48,8 +54,7 @@ public sealed class Phone
             Shown.Add(toast.Text);
             Log($"toast \"{toast.Text}\"");
         };
-        var dispatcher = new InlineDispatcher();
-        DispatcherProvider.SetCurrent(dispatcher);
+        DispatcherProvider.SetCurrent(Main);
 
         MauiApp = createMauiApp();
         var handlers = MauiApp.Services.GetRequiredService<IMauiHandlersFactory>().GetCollection();
@@ -69,13 +74,17 @@ public sealed class Phone
         return this;
     }
 
-    public void Sleep()
+    public void Sleep() => Main.Run(SleepOnMain);
+
+    private void SleepOnMain()
     {
         ((IWindow)Window).Deactivated();
         ((IWindow)Window).Stopped();
     }
 
-    public void Resume()
+    public void Resume() => Main.Run(ResumeOnMain);
+
+    private void ResumeOnMain()
     {
         ((IWindow)Window).Resumed();
         ((IWindow)Window).Activated();
@@ -163,7 +172,9 @@ public sealed class Phone
     // ---- The screen ----
 
     /// <summary>The current page as text: title, texts, [buttons], &lt;entries&gt;, list items made from their templates.</summary>
-    public string Screen()
+    public string Screen() => Main.Run(ScreenOnMain);
+
+    private string ScreenOnMain()
     {
         Realize();
         var page = CurrentPage;
@@ -173,7 +184,7 @@ public sealed class Phone
             text.AppendLine("-- menu --");
             foreach (var item in FlyoutItems())
             {
-                text.AppendLine($"  ({item.Title})");
+                text.AppendLine($"  ({MenuText(item)})");
             }
             foreach (var (element, depth) in FlyoutViews().SelectMany(v => Walk(v, 1)))
             {
@@ -321,7 +332,9 @@ public sealed class Phone
             .Where(e => e == element || e is not Button).Select(Describe).Where(t => t != null));
 
     /// <summary>Taps the innermost touchable thing that shows <paramref name="text"/>: a button, a tappable view, a list item, a toolbar item.</summary>
-    public void Tap(string text)
+    public void Tap(string text) => Main.Run(() => TapOnMain(text));
+
+    private void TapOnMain(string text)
     {
         Screen();
         if (Shell?.FlyoutIsPresented == true && FlyoutItems().Where(i => Matches(i.Title, text)).Select(i => i.Element).FirstOrDefault() is { } flyout)
@@ -387,7 +400,9 @@ public sealed class Phone
     /// Types into the entry whose placeholder (or, failing that, current text, or the label just above it) is
     /// <paramref name="field"/>, then completes it.
     /// </summary>
-    public void Type(string field, string text)
+    public void Type(string field, string text) => Main.Run(() => TypeOnMain(field, text));
+
+    private void TypeOnMain(string field, string text)
     {
         var shown = Walk(CurrentPage, 0).Select(e => e.Item1).ToList();
         var inputs = shown.OfType<InputView>();
@@ -402,7 +417,9 @@ public sealed class Phone
     }
 
     /// <summary>The hardware back button.</summary>
-    public void Back()
+    public void Back() => Main.Run(BackOnMain);
+
+    private void BackOnMain()
     {
         Window.Navigation.ModalStack.LastOrDefault()?.SendBackButtonPressed();
         if (Window.Navigation.ModalStack.Count == 0)
@@ -412,16 +429,38 @@ public sealed class Phone
     }
 
     /// <summary>Delivers a push of type <paramref name="pushType"/> to a topic; returns whether the app was told.</summary>
-    public bool Push(string topic, string pushType, string? title = null) =>
-        CrossFirebaseCloudMessaging.Device.Deliver(topic, new FCMNotification(title, null, new Dictionary<string, string> { ["pushType"] = pushType }));
+    public bool Push(string topic, string pushType, string? title = null) => Main.Run(() =>
+        CrossFirebaseCloudMessaging.Device.Deliver(topic, new FCMNotification(title, null, new Dictionary<string, string> { ["pushType"] = pushType })));
 
-    public void OpenFlyout()
+    public void OpenFlyout() => Main.Run(OpenFlyoutOnMain);
+
+    private void OpenFlyoutOnMain()
     {
         if (Shell != null)
         {
             Shell.FlyoutIsPresented = true;
         }
     }
+
+    /// <summary>A flyout item as the Shell's item template shows it (e.g. its title and badge), else its title.</summary>
+    private string? MenuText((string? Title, Element Element) item)
+    {
+        lock (_menuViews)
+        {
+            if (!_menuViews.TryGetValue(item.Element, out var view))
+            {
+                view = item.Element is BaseShellItem && Shell?.ItemTemplate?.CreateContent() is View created ? created : null;
+                if (view != null)
+                {
+                    view.BindingContext = item.Element;
+                }
+                _menuViews[item.Element] = view;
+            }
+            return view == null ? item.Title : string.Join(" ", Walk(view, 0).Select(e => Describe(e.Item1)).Where(t => !string.IsNullOrWhiteSpace(t)));
+        }
+    }
+
+    private readonly Dictionary<Element, View?> _menuViews = new();
 
     /// <summary>The flyout's header and footer, while the flyout is open.</summary>
     private IEnumerable<Element> FlyoutViews() => Shell?.FlyoutIsPresented == true
