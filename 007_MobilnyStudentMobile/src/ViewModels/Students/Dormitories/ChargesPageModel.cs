@@ -54,10 +54,10 @@ public partial class ChargesPageModel : ViewModelBase
                 .Where(x => Math.Round(x.Balance, 5) < 0 && x.Deadline < today)
                 .OrderByDescending(x => (today - x.Deadline).Duration()));
 
-            // Secondary Sort: Debt not yet due
+            // Secondary Sort: Debt not yet due - nearest deadline first
             sortedCharges.AddRange(charg
                 .Where(x => Math.Round(x.Balance, 5) < 0 && x.Deadline >= today)
-                .OrderByDescending(x => (today - x.Deadline).Duration()));
+                .OrderBy(x => (today - x.Deadline).Duration()));
 
             // Tertiary Sort: Settled / Overpaid (Sorted by newest deadline)
             sortedCharges.AddRange(charg

@@ -49,10 +49,10 @@ public partial class ChargesPageModel : ViewModelBase
                 .Where(x => Math.Round(x.Balance, 5) < 0 && x.Deadline < today)
                 .OrderByDescending(x => (today - x.Deadline).Duration())
                 .ToArray();
-            // b) nieopłacone, termin jeszcze nie minął (bieżące)
+            // b) nieopłacone, termin jeszcze nie minął (bieżące), najbliższy termin najpierw
             var pendingCharges = charges
                 .Where(x => Math.Round(x.Balance, 5) < 0 && x.Deadline >= today)
-                .OrderByDescending(x => (today - x.Deadline).Duration())
+                .OrderBy(x => (today - x.Deadline).Duration())
                 .ToArray();
             // c) opłacone (niezależnie od terminu)
             var paidCharges = charges

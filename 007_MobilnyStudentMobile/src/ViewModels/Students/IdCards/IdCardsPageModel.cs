@@ -59,6 +59,25 @@ public partial class IdCardsPageModel : ViewModelBase
 		}
 	}
 
+	/// <summary>
+	/// Orders the mobile ID card, then reloads the cards so the new status shows.
+	/// </summary>
+	[RelayCommand]
+	private async Task OrderAsync(CancellationToken cancellationToken)
+	{
+		try
+		{
+			await _idCardService.OrderAsync(Session.User.Id!.Value, cancellationToken);
+		}
+		catch (Exception ex)
+		{
+			_logger.LogError(ex, "Failed to order mobile id card");
+			await HandleException(ex);
+		}
+
+		await InitAsync(cancellationToken);
+	}
+
 	[RelayCommand]
 	private async Task MLegitymacjaHelpAsync()
 	{
