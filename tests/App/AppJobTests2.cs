@@ -18,19 +18,24 @@ public class AppJobTests2
     public const string Poll = "Ocena zajęć - semestr zimowy 2026/2027";
 
     [Fact]
-    public async Task Id_card_shows_the_plastic_card_and_the_mobile_id_as_it_is_ordered_and_revoked()
+    public async Task Id_card_shows_the_mobile_ids_qr_and_activation_codes_and_a_revoked_one_is_ordered_again()
     {
         await using var app = await AppFixture.StartAsync();
-        await app.DashboardAsync();
-        var screen = await app.OpenAsync("Legitymacja", "ELS/2025/20451");
-        Assert.Contains("Unieważniona", screen);
+        await app.LoginAsync(AppFixture.TwoCourses, AppFixture.TwoCoursesPassword);
+        await app.Phone.WaitForAsync("Informatyka");
+        app.Phone.Tap("Informatyka");
+        await app.Phone.WaitForAsync("Pulpit");
+        var screen = await app.OpenAsync("Legitymacja", "ELS/2025/19876");
+        Assert.Contains("Gotowa do aktywacji", screen);
+        Assert.Contains("MLEG|19876|70", screen);
+        Assert.Contains("90357124", screen);
+        Assert.DoesNotContain("Zamów mLegitymację", screen);
 
-        var cards = app.Get<IIdCardsService>();
-        Assert.True(await cards.OrderAsync(StandInStud));
-        await ReopenAsync(app, "Legitymacja", "W realizacji");
-
-        Assert.True(await cards.RevokeAsync((await cards.GetCardDataAsync(StandInStud)).Mlegitymacja!.Id, StandInStud));
+        Assert.True(await app.Get<IIdCardsService>().RevokeAsync(70, 1001));
         await ReopenAsync(app, "Legitymacja", "Unieważniona");
+        app.Phone.Tap("Zamów mLegitymację");
+        screen = await app.Phone.WaitForAsync("W realizacji");
+        Assert.DoesNotContain("90357124", screen);
     }
 
     [Fact]
@@ -151,7 +156,7 @@ public class AppJobTests2
         foreach (var (row, answer) in new[]
         {
             ("Motyw", "Wysoki kontrast"), ("Wariant motywu", "Ciemny"), ("Rozmiar czcionki", "18"),
-            ("Format daty", $"yyyy/MM/dd ({DateTime.Now:yyyy/MM/dd})"),
+            ("Format daty", $"yyyy/MM/dd ({DateTime.Now:yyyy/MM/dd})"), ("Format godziny", "Anuluj"),
         })
         {
             app.Phone.Answers.Enqueue(answer);
@@ -163,6 +168,8 @@ public class AppJobTests2
         Assert.Equal(AppTheme.Dark, app.Phone.App.UserAppTheme);
         Assert.Equal(18, app.Phone.App.Resources["FontSizeDefault"]);
         Assert.Equal("yyyy/MM/dd", app.Phone.App.Resources["DateFormat"]);
+        Assert.Equal(@"hh\:mm", app.Phone.App.Resources["TimeFormat"]);
+        Assert.DoesNotContain(app.Phone.Shown, x => x.StartsWith("Błąd"));
         Assert.Equal("HighContrast", app.Get<SessionWrapper>().ThemeName);
     }
 
