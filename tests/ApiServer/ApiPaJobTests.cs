@@ -239,6 +239,7 @@ public class ApiPaJobTests
 
         await api.Get<LecturerProfiles>().ChangePasswordAsync("Lecturer1!", "Nowe-haslo1");
 
+        Assert.NotEmpty(await session.RefreshAccessToken(string.Empty));
         await Assert.ThrowsAsync<HttpRequestException>(() => session.LoginAsync("mkowalczyk", "Lecturer1!"));
         Assert.Equal(31, (await session.LoginAsync("mkowalczyk", "Nowe-haslo1")).Id);
     }

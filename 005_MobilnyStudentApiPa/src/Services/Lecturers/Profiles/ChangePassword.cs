@@ -1,6 +1,7 @@
 using CalvoTro.coreTest.Authorization.Users.Profile.Dto;
 using MediatR;
 using MobilnyStudent.ApiPa.Http;
+using MobilnyStudent.ApiPa.Services.Session;
 
 namespace MobilnyStudent.ApiPa.Services.Lecturers.Profiles
 {
@@ -17,10 +18,12 @@ namespace MobilnyStudent.ApiPa.Services.Lecturers.Profiles
         {
             private const string EndpointPath = "/api/services/app/Profile/ChangePassword";
             private readonly ApiClient _apiClient;
+            private readonly PaTokenManager _tokenManager;
 
-            public RequestHandler(ApiClient apiClient)
+            public RequestHandler(ApiClient apiClient, PaTokenManager tokenManager)
             {
                 _apiClient = apiClient;
+                _tokenManager = tokenManager;
             }
 
             public async Task Handle(Request request, CancellationToken cancellationToken)
@@ -34,6 +37,8 @@ namespace MobilnyStudent.ApiPa.Services.Lecturers.Profiles
                 };
 
                 await _apiClient.PostAsync(EndpointPath, input, cancellationToken);
+                // A token renewed later signs in with the new password.
+                _tokenManager.Password = request.NewPassword;
             }
         }
 
