@@ -14,7 +14,7 @@ public class DXCalendar : ContentView, IVisualTreeElement
     public static readonly BindableProperty MaxDateProperty = Create(nameof(MaxDate), typeof(DateTime), DateTime.MaxValue);
     public static readonly BindableProperty DisplayDateProperty = Create(nameof(DisplayDate), typeof(DateTime), DateTime.Today, BindingMode.TwoWay);
     public static readonly BindableProperty SelectedDateProperty = BindableProperty.Create(
-        nameof(SelectedDate), typeof(DateTime?), typeof(DXCalendar), null, BindingMode.TwoWay, propertyChanged: (b, _, _) => ((DXCalendar)b).OnSelectedDateChanged());
+        nameof(SelectedDate), typeof(DateTime?), typeof(DXCalendar), null, BindingMode.TwoWay);
     public static readonly BindableProperty SelectedDateChangedCommandProperty =
         BindableProperty.Create(nameof(SelectedDateChangedCommand), typeof(ICommand), typeof(DXCalendar));
     public static readonly BindableProperty SelectedDateChangedCommandParameterProperty =
@@ -81,7 +81,12 @@ public class DXCalendar : ContentView, IVisualTreeElement
     protected override void OnPropertyChanged(string? propertyName = null)
     {
         base.OnPropertyChanged(propertyName);
-        if (propertyName == nameof(Window))
+        if (propertyName == nameof(SelectedDate))
+        {
+            // After the change is announced, so that a command parameter bound to the calendar holds the new date.
+            OnSelectedDateChanged();
+        }
+        else if (propertyName == nameof(Window))
         {
             WatchAncestors();
             Draw();
