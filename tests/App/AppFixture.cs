@@ -96,7 +96,7 @@ public sealed class AppFixture : IAsyncDisposable
     public async Task<string> DashboardAsync()
     {
         await LoginAsync();
-        await Phone.WaitForAsync("Kontynuuj");
+        await Phone.WaitForAsync("Czesne - rata 2");
         Phone.Tap("Kontynuuj");
         await Phone.WaitForAsync("Ocena zajęć - semestr zimowy 2026/2027");
         Phone.Tap("Wypełnij później");
@@ -125,6 +125,8 @@ public sealed class AppFixture : IAsyncDisposable
 
     public async ValueTask DisposeAsync()
     {
+        // What the app still does in the background would reach the next test's app (Shell.Current, the messenger).
+        await Phone.SettleAsync();
         WeakReferenceMessenger.Default.Reset();
         await Api.DisposeAsync();
         try

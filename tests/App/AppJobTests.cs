@@ -1,6 +1,6 @@
-using DevExpress.Maui.Editors;
 using MobilnyStudent.Core.Services.Session;
 using MobilnyStudent.Mobile.Services.Session;
+using MobilnyStudent.Mobile.ViewModels.Academies;
 
 namespace MobilnyStudent.Tests.App;
 
@@ -13,22 +13,25 @@ namespace MobilnyStudent.Tests.App;
 public class AppJobTests
 {
     [Fact]
-    public async Task Start_shows_the_academy_list_and_a_restart_keeps_the_session()
+    public async Task Start_shows_the_academy_list_keeps_the_look_and_checks_the_licence_again_on_restart()
     {
         await using var app = await AppFixture.StartAsync();
         Assert.Contains(AppFixture.Academy, app.Phone.Screen());
+        await app.LoginAsync();
+        await app.Phone.WaitForAsync("Czesne - rata 2");
+        app.Get<SessionWrapper>().FontSize = 18;
+        app.Get<SessionWrapper>().ThemeVariant = AppTheme.Dark;
 
-        var session = app.Get<SessionWrapper>();
-        session.FontSize = 18;
-        session.ThemeVariant = AppTheme.Dark;
         await app.RestartAsync("Wybierz uczelnię");
 
         Assert.Equal(18, app.Phone.App.Resources["FontSizeDefault"]);
         Assert.Equal(AppTheme.Dark, app.Phone.App.UserAppTheme);
+        Assert.Contains(app.Phone.Shown, x => x.Contains("Uczelnia nie posiada licencji"));
+        Assert.Null(app.Get<SessionWrapper>().User);
     }
 
     [Fact]
-    public async Task Academy_list_filters_and_the_academy_login_page_says_it_has_no_licence()
+    public async Task Academy_list_filters_refuses_an_academy_without_licence_and_signs_in_through_oidc()
     {
         await using var app = await AppFixture.StartAsync();
         app.Phone.Type("Szukaj uczelni", "academy 02");
@@ -38,11 +41,17 @@ public class AppJobTests
 
         app.Phone.Type("Szukaj uczelni", "");
         app.Phone.Tap(AppFixture.Academy);
-        await app.Phone.SettleAsync();
-
+        await app.Phone.WaitForAsync("(AcademyLoginPage)");
+        await app.Phone.WaitForAsync("Wybierz uczelnię");
         Assert.Contains(app.Phone.Shown, x => x.Contains("Uczelnia nie posiada licencji"));
-        Assert.Contains("Wybierz uczelnię", app.Phone.Screen());
         Assert.Null(app.Get<SessionWrapper>().AcademyConfiguration);
+
+        await app.BehindLicenceAsync();
+        var login = app.Get<AcademyLoginPageModel>();
+        login.OidcLoginEnabled = true;
+        await login.LoginCommand.ExecuteAsync(null);
+        await app.Phone.WaitForAsync("Czesne - rata 2");
+        Assert.Equal("Piotr", app.Get<SessionWrapper>().User!.FirstName);
     }
 
     [Fact]
@@ -65,7 +74,7 @@ public class AppJobTests
 
         app.Phone.OpenFlyout();
         app.Phone.Tap("Wyloguj");
-        await app.Phone.WaitForAsync("Wybierz uczelnię");
+        await AppFixture.UntilAsync(() => app.Phone.Shown.Any(x => x.Contains("Uczelnia nie posiada licencji")));
         Assert.Null(app.Get<SessionWrapper>().User);
     }
 
@@ -88,16 +97,23 @@ public class AppJobTests
     }
 
     [Fact]
-    public async Task Inbox_opens_a_message_marks_it_read_and_downloads_its_attachment()
+    public async Task Inbox_badge_counts_inbox_pushes_and_a_message_opens_read_with_its_attachment()
     {
         await using var app = await AppFixture.StartAsync();
         await app.DashboardAsync();
-        await app.OpenAsync("Wiadomości", "Zmiana terminu sesji");
+        var session = app.Get<SessionWrapper>();
+        await AppFixture.UntilAsync(() => session.LastFirebaseTopic != null);
+        app.Phone.Push(session.LastFirebaseTopic!, "Grades", "Nowa ocena");
+        app.Phone.Push(session.LastFirebaseTopic!, "Announcements", "Nowa wiadomość");
+        app.Phone.OpenFlyout();
+        await app.Phone.WaitForAsync("(Wiadomości 2)");
+        app.Phone.Tap("Wiadomości");
+        await app.Phone.WaitForAsync("Zmiana terminu sesji");
 
         app.Phone.Tap("Zmiana terminu sesji");
         await app.Phone.WaitForAsync("Sesja zimowa rozpocznie się 25 stycznia 2027");
         app.Phone.Tap("harmonogram_sesji.pdf");
-        await app.Phone.SettleAsync();
+        await AppFixture.UntilAsync(() => app.Phone.Shown.Contains("Plik został pobrany."));
 
         Assert.True(File.Exists(Path.Combine(app.Folder, "data", "Download", "harmonogram_sesji.pdf")));
         await app.Api.Get<ISessionService>().SetActiveAcademyAsync(await app.Api.AcademyAsync());
@@ -112,10 +128,10 @@ public class AppJobTests
         await app.DashboardAsync();
         await app.OpenAsync("Plan zajęć", "Mój plan");
         app.Phone.Tap("Mój plan");
-        await app.Phone.WaitForAsync("(ClassSchedulePage)");
+        await app.Phone.WaitForAsync("[16]");
         await app.Phone.SettleAsync();
 
-        Calendar(app).SelectedDate = new DateTime(2026, 12, 16);
+        app.Phone.Tap("16");
         await app.Phone.WaitForAsync("A / A204");
         app.Phone.Tap("Algorytmy i struktury danych");
         app.TapLine(await app.Phone.WaitForAsync("Maria Kowalczyk"), "Maria Kowalczyk");
@@ -175,7 +191,4 @@ public class AppJobTests
         await app.Api.Get<ISessionService>().SetActiveAcademyAsync(await app.Api.AcademyAsync());
         Assert.NotNull(await app.Api.Get<ISessionService>().LoginAsync(AppFixture.Student, "Nowe-Haslo1"));
     }
-
-    private static DXCalendar Calendar(AppFixture app) =>
-        ((IVisualTreeElement)app.Phone.CurrentPage).GetVisualTreeDescendants().OfType<DXCalendar>().First();
 }
