@@ -112,6 +112,11 @@ public class AppJobTests2
         await app.DashboardAsync();
         var screen = await app.OpenAsync("Ankiety", Poll);
         Assert.Contains("1 / 3", screen);
+        app.Phone.Tap("\uF060");
+        screen = await app.Phone.WaitForAsync("2025/2026 letni");
+        Assert.DoesNotContain("Ocena zajęć", screen);
+        app.Phone.Tap("\uF061");
+        await app.Phone.WaitForAsync(Poll);
 
         app.Phone.Tap(Poll);
         await app.Phone.WaitForAsync("Jan");
@@ -142,6 +147,9 @@ public class AppJobTests2
         var screen = await app.OpenAsync("Pomoc", "Dziekanat Wydziału Informatyki");
         Assert.Contains("Dlaczego nie widzę ocen?", screen);
         Assert.Contains("v1.0.0", screen);
+        app.Phone.Tap("Polityka prywatności");
+        await app.Phone.SettleAsync();
+        Assert.Equal("https://academy.example/polityka-prywatnosci", app.Phone.Opened.Last());
     }
 
     [Fact]
