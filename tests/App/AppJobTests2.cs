@@ -61,7 +61,7 @@ public class AppJobTests2
         Assert.DoesNotContain("Czesne", screen);
         app.Phone.Tap("Dom studencki - październik 2028");
         await app.Phone.WaitForAsync("Zapłać online");
-        Assert.Equal("Opłaty za akademik", app.Phone.CurrentPage.Title);
+        Assert.Equal("Opłaty za akademik", app.Phone.Main.Run(() => app.Phone.CurrentPage.Title));
     }
 
     [Fact]
@@ -77,7 +77,7 @@ public class AppJobTests2
         Assert.Contains("800", screen);
         Assert.False(Find<Button>(app).Single(x => x.Text == "Pobierz decyzję").IsEnabled);
 
-        Find<CheckBox>(app).Single().IsChecked = true;
+        app.Phone.Main.Run(() => Find<CheckBox>(app).Single().IsChecked = true);
         app.Phone.Tap("Pobierz decyzję");
         await app.Phone.SettleAsync();
 
@@ -120,7 +120,7 @@ public class AppJobTests2
 
         app.Phone.Tap(Poll);
         await app.Phone.WaitForAsync("Jan");
-        Item<CheckBox>(app, "Jan").IsChecked = true;
+        app.Phone.Main.Run(() => Item<CheckBox>(app, "Jan").IsChecked = true);
         app.Phone.Tap("Dalej");
         await app.Phone.WaitForAsync("Ocena prowadzącego");
         app.Phone.Tap("Dalej");
@@ -129,7 +129,7 @@ public class AppJobTests2
 
         var pickers = Find<Picker>(app);
         Assert.Equal(2, pickers.Count);
-        pickers.ForEach(x => x.SelectedIndex = 1);
+        app.Phone.Main.Run(() => pickers.ForEach(x => x.SelectedIndex = 1));
         app.Phone.Tap("Dalej");
         await app.Phone.SettleAsync();
 
@@ -215,7 +215,7 @@ public class AppJobTests2
         await app.Phone.SettleAsync();
         Assert.Contains("OnStart", File.ReadAllText(Path.Combine(app.Folder, "data", "Download", "mobilnystudent.log")));
 
-        await app.Get<INavigationService>().GoToAsync("DeveloperSettingsPage");
+        await app.Phone.Main.Run(() => app.Get<INavigationService>().GoToAsync("DeveloperSettingsPage"));
         await app.Phone.WaitForAsync("Toggle features");
     }
 
@@ -231,7 +231,7 @@ public class AppJobTests2
         await app.Phone.SettleAsync();
         Assert.IsNotType<AppLockPage>(app.Phone.CurrentPage);
 
-        await app.Get<INavigationService>().GoToAsync("AppLockPage");
+        await app.Phone.Main.Run(() => app.Get<INavigationService>().GoToAsync("AppLockPage"));
         await app.Phone.WaitForAsync("Aplikacja jest zablokowana");
         app.Phone.Tap("Odblokuj");
         app.Phone.Back();
@@ -247,9 +247,10 @@ public class AppJobTests2
         return await app.OpenAsync(menu, shows);
     }
 
-    public static List<T> Find<T>(AppFixture app) where T : Element =>
+    /// <summary>The shown views of kind T on the current page, read on the phone's main thread.</summary>
+    public static List<T> Find<T>(AppFixture app) where T : Element => app.Phone.Main.Run(() =>
         ((IVisualTreeElement)app.Phone.CurrentPage).GetVisualTreeDescendants().OfType<T>()
-            .Where(x => x is not VisualElement v || v.IsVisible).ToList();
+            .Where(x => x is not VisualElement v || v.IsVisible).ToList());
 
     /// <summary>The view of kind T inside the list item that shows <paramref name="text"/>.</summary>
     public static T Item<T>(AppFixture app, string text) where T : Element =>

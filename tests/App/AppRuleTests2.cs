@@ -64,7 +64,7 @@ public class AppRuleTests2
         app.Phone.Tap("Dalej");
         await app.Phone.WaitForAsync("Ocena prowadzącego");
 
-        Find<Picker>(app).ForEach(x => x.SelectedIndex = 2);
+        app.Phone.Main.Run(() => Find<Picker>(app).ForEach(x => x.SelectedIndex = 2));
         app.Phone.Tap("Wyczyść");
         await app.Phone.SettleAsync();
         app.Phone.Tap("Dalej");
