@@ -133,7 +133,13 @@ public class AppJobTests
 
         app.Phone.Tap("16");
         await app.Phone.WaitForAsync("A / A204");
+        app.Phone.Tap(">");
+        await app.Phone.WaitForAsync("January 2027");
+        await app.Phone.SettleAsync();
+        app.Phone.Tap("11");
+        await app.Phone.WaitForAsync("A / A101");
         app.Phone.Tap("Algorytmy i struktury danych");
+        await app.Phone.WaitForAsync("11/01/2027");
         app.TapLine(await app.Phone.WaitForAsync("Maria Kowalczyk"), "Maria Kowalczyk");
         await app.Phone.WaitForAsync("wtorek 12:00-13:30, A 310");
 
@@ -156,10 +162,13 @@ public class AppJobTests
         app.Phone.Tap("Zapisz się");
         await app.Phone.WaitForAsync("Wypisz się");
 
+        app.Phone.Answers.Enqueue("Nie");
+        app.Phone.Tap("Wypisz się");
+        await app.Phone.SettleAsync();
+        Assert.Contains(app.Phone.Shown, x => x.Contains("Czy na pewno chcesz wypisać się z przedmiotu?"));
         app.Phone.Answers.Enqueue("Tak");
         app.Phone.Tap("Wypisz się");
         await app.Phone.WaitForAsync("Zapisz się");
-        Assert.Contains(app.Phone.Shown, x => x.Contains("Czy na pewno chcesz wypisać się z przedmiotu?"));
 
         app.Phone.Tap("Algorytmy i struktury danych");
         var screen = await app.Phone.WaitForAsync("Kolokwium 1");

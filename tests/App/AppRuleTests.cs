@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using Microsoft.Extensions.DependencyInjection;
 using MobilnyStudent.Mobile;
 using MobilnyStudent.Mobile.Extensions;
@@ -17,11 +19,34 @@ public class AppRuleTests
             .Select(x => x.ServiceType).Where(typeof(Page).IsAssignableFrom).ToList();
 
         Assert.True(pages.Count > 40, $"{pages.Count} pages registered");
+        var keys = new List<(string Page, Element Element, string Key)>();
         foreach (var type in pages)
         {
             var page = (Page)app.Phone.MauiApp.Services.GetRequiredService(type);
             Assert.True(page is not ContentPage content || content.Content != null, type.Name);
+            // Keys with a dot are implicit styles' (a type's name), which may be absent.
+            keys.AddRange(((IVisualTreeElement)page).GetVisualTreeDescendants().OfType<Element>()
+                .SelectMany(e => DynamicKeys(e).Where(key => !key.Contains('.')).Select(key => (type.Name, e, key))));
         }
+        var missing = keys.Where(x => !Found(x.Element, x.Key, app.Phone.App)).Select(x => $"{x.Page}: {x.Key}").Distinct();
+        Assert.True(keys.Count > 200 && !missing.Any(), string.Join("\n", missing));
+    }
+
+    /// <summary>The resource keys an element takes through DynamicResource (MAUI keeps them per element, not publicly).</summary>
+    private static IEnumerable<string> DynamicKeys(Element element) =>
+        (typeof(Element).GetField("_dynamicResources", BindingFlags.Instance | BindingFlags.NonPublic)!.GetValue(element)
+            as System.Collections.IDictionary)?.Values.Cast<ITuple>().Select(x => (string)x[0]!) ?? [];
+
+    private static bool Found(Element? element, string key, Application app)
+    {
+        for (; element != null; element = element.Parent)
+        {
+            if (element is VisualElement visual && visual.Resources.TryGetValue(key, out _))
+            {
+                return true;
+            }
+        }
+        return app.Resources.TryGetValue(key, out _);
     }
 
     [Fact]
