@@ -67,6 +67,7 @@ public class AppRuleTests2
         app.Phone.Main.Run(() => Find<Picker>(app).ForEach(x => x.SelectedIndex = 2));
         app.Phone.Tap("Wyczyść");
         await app.Phone.SettleAsync();
+        Assert.All(Find<Picker>(app), x => Assert.Equal(-1, x.SelectedIndex));
         app.Phone.Tap("Dalej");
         await app.Phone.SettleAsync();
 

@@ -791,7 +791,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 ItemsSource = items.Value,
                 ItemDisplayBinding = new Binding("Name"),
                 HorizontalOptions = LayoutOptions.Fill,
-                SelectedIndex = int.TryParse(answer.Value?.ToString(), out var selectedValue) ? selectedValue : default
+                SelectedIndex = int.TryParse(answer.Value?.ToString(), out var selectedValue) ? selectedValue : -1
             };
             picker.SetDynamicResource(VisualElement.StyleProperty, "TaldanoPickerBase");
             picker.SelectedIndexChanged += (sender, _) =>
