@@ -90,6 +90,10 @@ public class AppJobTests
 
         app.Phone.Tap("Kontynuuj");
         await app.Phone.WaitForAsync("Ocena zajęć - semestr zimowy 2026/2027");
+        app.Phone.Tap("Ocena zajęć - semestr zimowy 2026/2027");
+        await app.Phone.WaitForAsync("Wybierz prowadzących, których chcesz ocenić:");
+        app.Phone.Back();
+        await app.Phone.WaitForAsync("Wypełnij później");
         app.Phone.Tap("Wypełnij później");
         var screen = await app.Phone.WaitForAsync("Podsumowanie studiów");
 
