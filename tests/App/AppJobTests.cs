@@ -17,15 +17,15 @@ public class AppJobTests
     {
         await using var app = await AppFixture.StartAsync();
         Assert.Contains(AppFixture.Academy, app.Phone.Screen());
+        app.Phone.Tap("Zmień czcionkę");
+        app.Phone.Tap("Zmień motyw");
         await app.LoginAsync();
         await app.Phone.WaitForAsync("Czesne - rata 2");
-        app.Get<SessionWrapper>().FontSize = 18;
-        app.Get<SessionWrapper>().ThemeVariant = AppTheme.Dark;
 
         await app.RestartAsync("Wybierz uczelnię");
 
-        Assert.Equal(18, app.Phone.App.Resources["FontSizeDefault"]);
-        Assert.Equal(AppTheme.Dark, app.Phone.App.UserAppTheme);
+        Assert.Equal(16, app.Phone.App.Resources["FontSizeDefault"]);
+        Assert.Equal(AppTheme.Light, app.Phone.App.UserAppTheme);
         Assert.Contains(app.Phone.Shown, x => x.Contains("Uczelnia nie posiada licencji"));
         Assert.Null(app.Get<SessionWrapper>().User);
     }
