@@ -132,7 +132,12 @@ public class AppJobTests
         await app.DashboardAsync();
         await app.OpenAsync("Plan zajęć", "Mój plan");
         app.Phone.Tap("Mój plan");
-        await app.Phone.WaitForAsync("[16]");
+        var screen = await app.Phone.WaitForAsync("[16]");
+        // The calendar opens on today's month; the data's classes are in December 2026 and January 2027.
+        for (; !screen.Contains("December 2026"); screen = await app.Phone.SettleAsync())
+        {
+            app.Phone.Tap(DateTime.Today < new DateTime(2026, 12, 1) ? ">" : "<");
+        }
         await app.Phone.SettleAsync();
 
         app.Phone.Tap("16");
