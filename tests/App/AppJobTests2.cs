@@ -134,7 +134,7 @@ public class AppJobTests2
         await app.Phone.SettleAsync();
 
         var details = await (await LoginAtApiAsync<IPollsService>(app)).GetPollDetailsAsync(1501);
-        Assert.Equal(2, details.AnswerSets.Count());
+        Assert.Equal(2, details.AnswerSets.Select(x => x.LecturerId).Distinct().Count());
         Assert.All(details.AnswerSets, x => Assert.Contains(x.Answers, y => y.FieldId == 111 && y.KeyId == 2));
         Assert.NotEqual(0, details.State);
     }

@@ -239,7 +239,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             var resultAnswerSets = Model.AnswerSets.Select(x => new MsAnswerSetInputDto
             {
                 Id = x.Id,
-                ChoosedLecturerId = _currentlyGradedLecturer?.Id ?? 0,
+                ChoosedLecturerId = x.LecturerId ?? _currentlyGradedLecturer?.Id ?? 0,
                 Answers = x.Answers.Select(y => new MsAnswerDto
                 {
                     Id = y.Id,
@@ -282,7 +282,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             var resultAnswerSets = Model.AnswerSets.Select(x => new MsAnswerSetInputDto
             {
                 Id = x.Id,
-                ChoosedLecturerId = _currentlyGradedLecturer?.Id ?? 0,
+                ChoosedLecturerId = x.LecturerId ?? _currentlyGradedLecturer?.Id ?? 0,
                 Answers = x.Answers.Select(y => new MsAnswerDto
                 {
                     Id = y.Id,
@@ -346,9 +346,9 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
             if (set.LecturerId.HasValue)
             {
-                // This assigns a page-wide lecturer used when saving every set. With several sets,
-                // the last set that has a LecturerId wins, and it becomes null if that lecturer is
-                // not in the list.
+                // This assigns a page-wide lecturer, saved with the sets that have none of their own.
+                // With several sets, the last set that has a LecturerId wins, and it becomes null if
+                // that lecturer is not in the list.
                 _currentlyGradedLecturer = lecturers.FirstOrDefault(x => x.Id == set.LecturerId);
             }
 
