@@ -217,7 +217,7 @@ public sealed class Phone
         Entry e => $"<{e.Placeholder}: {(e.IsPassword && !string.IsNullOrEmpty(e.Text) ? "***" : e.Text)}>",
         Editor e => $"<{e.Placeholder}: {e.Text}>",
         SearchBar s => $"<{s.Placeholder}: {s.Text}>",
-        Picker p => $"<{p.Title}: {p.SelectedItem}>",
+        Picker p => $"<{p.Title}: {(p.SelectedIndex >= 0 && p.SelectedIndex < p.Items.Count ? p.Items[p.SelectedIndex] : null)}>",
         Switch s => $"[{(s.IsToggled ? "on" : "off")}]",
         CheckBox c => $"[{(c.IsChecked ? "x" : " ")}]",
         DatePicker d => $"<{d.Date:d}>",
