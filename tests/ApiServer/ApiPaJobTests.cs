@@ -128,6 +128,7 @@ public class ApiPaJobTests
         Assert.False(configuration.HasLicense);
         Assert.Equal("ACADEMY01", configuration.Login.InstitutionCode);
         Assert.False(configuration.Login.OidcEnabled);
+        Assert.Equal(ScheduleType.GroupsForStudent, configuration.StudentConfiguration.ClassSchedules.DefaultSchedule);
     }
 
     // ---- dashboard, help, inbox ----

@@ -282,9 +282,9 @@ public static class AppConfigurationMapper
     }
     
     /// <summary>
-    /// Only a stored value of exactly 114 selects the student's groups' schedule. Any other number,
-    /// or a missing or unparsable setting (read as 0), gives the student's own schedule.
+    /// A stored value of 1 (ClassScheduleMyGroup) selects the student's groups' schedule. Any other number,
+    /// or a missing or unparsable setting (read as 0, MyClassSchedule), gives the student's own schedule.
     /// </summary>
     private static ScheduleType GetDefaultScheduleType(this MsConfigurationDto dto) =>
-        dto.Get<int>(MsConf.Student_Dashboard_ClassSchedule_Default) == 114 ? ScheduleType.GroupsForStudent : ScheduleType.Student;
+        dto.Get<int>(MsConf.Student_Dashboard_ClassSchedule_Default) == 1 ? ScheduleType.GroupsForStudent : ScheduleType.Student;
 }
