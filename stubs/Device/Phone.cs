@@ -125,7 +125,7 @@ public sealed class Phone
     /// <summary>What a renderer would do: create the Shell's current content and give the shown pages a handler.</summary>
     private void Realize()
     {
-        // The app navigates on its own threads while the screen is read on another: one renderer pass at a time.
+        // The main loop runs every pass, but a page change raised on another thread reaches here too: one renderer pass at a time.
         lock (_shells)
         {
             RealizeShown();
