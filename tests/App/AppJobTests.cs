@@ -181,7 +181,8 @@ public class AppJobTests
 
         app.Phone.Tap("Algorytmy i struktury danych");
         var screen = await app.Phone.WaitForAsync("Kolokwium 1");
-        Assert.Contains("Maria Kowalczyk", screen);
+        Assert.Contains("dr hab. Maria Kowalczyk prof. uczelni", screen);
+        Assert.DoesNotContain("dr hab. dr hab.", screen);
     }
 
     [Fact]

@@ -140,8 +140,8 @@ namespace MobilnyStudent.ApiPa.Mappings
         }
 
         /// <summary>
-        /// The lecturer's full name goes into FirstName, following the same one-field rule as the
-        /// list view.
+        /// The lecturer's name without degree and position goes into FirstName, following the same
+        /// one-field rule as the list view; FullName already holds the degree and position.
         /// </summary>
         private static Lecturer MapFrom(CalvoTro.coreTest.MS.Lecturer.Dto.MsLecturerDataBaseDto dto)
         {
@@ -149,7 +149,7 @@ namespace MobilnyStudent.ApiPa.Mappings
             {
                 Id = dto.Id,
                 Degree = dto.Degree,
-                FirstName = dto.FullName,
+                FirstName = dto.Name,
                 LastName = string.Empty,
                 Position = dto.Position,
             };
