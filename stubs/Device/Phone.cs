@@ -7,7 +7,6 @@ using System.Text;
 using CommunityToolkit.Maui.Alerts;
 using Microsoft.Maui.Dispatching;
 using Plugin.Firebase.CloudMessaging;
-using Plugin.Firebase.CloudMessaging;
 
 namespace Stubs.Device;
 
