@@ -16,9 +16,12 @@ namespace TALDANO.Utils.ValueConverters
 
         public static TEnum GetEnum(string value, Type type)
         {
-            return (TEnum)type.GetFields()
-                .First(f => f.GetCustomAttributes(typeof(EnumValueAttribute), false).Cast<EnumValueAttribute>()
+            return (TEnum)(type.GetFields()
+                .FirstOrDefault(f => f.GetCustomAttributes(typeof(EnumValueAttribute), false).Cast<EnumValueAttribute>()
                     .Any(a => a.Value.Equals(value, StringComparison.OrdinalIgnoreCase)))
+                ?? type.GetFields()
+                .First(f => f.IsStatic && !f.IsDefined(typeof(EnumValueAttribute), false)
+                    && f.Name.Equals(value, StringComparison.OrdinalIgnoreCase)))
                 .GetValue(null);
         }
     }    
