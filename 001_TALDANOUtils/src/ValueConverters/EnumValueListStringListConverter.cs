@@ -27,7 +27,7 @@ namespace TALDANO.Utils.ValueConverters
         {
             var type = typeof(TEnum);
 
-            if (arrayvalue == null || arrayvalue.Count == 0)
+            if (arrayvalue == null)
             {
                 throw new InvalidOperationException(
                     $@"Nieprawidłowy typ danych dla konwertera {type}. Oczekiwano {typeof(string)} jest {arrayvalue?.GetType()}.");
