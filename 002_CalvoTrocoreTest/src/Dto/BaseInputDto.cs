@@ -29,7 +29,7 @@ namespace CalvoTro.coreTest.Dto
 
         public virtual IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            yield return new ValidationResult("");
+            yield break;
         }
 
         /// <summary>
