@@ -12,7 +12,7 @@ namespace CalvoTro.coreTest.Dto
     {
         public virtual IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            yield return new ValidationResult("");
+            yield break;
         }
         
         public virtual void Normalize()
