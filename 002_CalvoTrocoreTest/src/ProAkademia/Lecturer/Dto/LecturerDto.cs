@@ -46,6 +46,7 @@ namespace CalvoTro.coreTest.ProAkademia.Lecturer.Dto
         public string Login { get; set; }
 
         [StringLength(40)]
+        [JsonIgnore]
         public string Password { get; set; }
 
         [EmailAddress]
