@@ -267,7 +267,7 @@ namespace CalvoTro.coreTest.ProAkademia.Student.Dto
 
         /// <summary>
         /// This is the untranslated twin of SQLProtocolTl: distinct for the same reason. Unlike
-        /// SQL, it has no EmailUcz, SpecialtyCode or SpecialtyName columns.
+        /// SQL, it has no EmailUcz column.
         /// </summary>
         public static readonly string SQLProtocol = $@"select distinct s.STUD_ID as ""Id"", o.OSOBA_ID as ""PersonId"", o.OSOBA_IMIE as ""FirstName"", o.OSOBA_NAZWISKO as ""LastName"", o.OSOBA_PESEL as ""Pesel"", o.OSOBA_EMAILPRYW as ""EmailPryw"",
             coalesce(s.STUD_NRALBUMUP||p.PAKONF_DZIEKZNAKODDZALBUM1, '')||s.STUD_NRALBUMU||coalesce(s.STUD_NRALBUMUS||p.PAKONF_DZIEKZNAKODDZALBUM2, '') as ""AlbumNumber"",
@@ -275,6 +275,7 @@ namespace CalvoTro.coreTest.ProAkademia.Student.Dto
             st.STAT_KOD as ""StatusCode"", st.STAT_NAZWA as ""StatusName"",
             (select SPEC_NRGRUPY from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 2)) as ""DepartmentCode"", (select SPEC_NAZWASP from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 2)) as ""DepartmentName"",
             (select SPEC_NRGRUPY from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 4)) as ""FieldOfStudyCode"", (select SPEC_NAZWASP from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 4)) as ""FieldOfStudyName"",
+            (select SPEC_NRGRUPY from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 5)) as ""SpecialtyCode"", (select SPEC_NAZWASP from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 5)) as ""SpecialtyName"",
             (select SPEC_NRGRUPY from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 6)) as ""SpecializationCode"", (select SPEC_NAZWASP from DZ_DAJOPISSPECJALNOSCIZESPEC(s.SPEC_ID, 6)) as ""SpecializationName"",
             sn.SNAUK_SKROT as ""Degree"", s.DMOD as ""StudModificationDate"", o.DMOD as ""PersonModificationDate"", o.OSOBA_LOGIN as ""Login"", o.OSOBA_HASLO as ""Password"", s.SEMUCZ_ID as ""RecruitmentId"", ru.ROKUCZ_NAZWA||' '||su.SEMUCZ_KOD as ""RecruitmentName"",
             s.STUD_KODKRESKOWY as ""Barcode"", s.STUD_SREDNIA as ""AverageGrade"", o.OSOBA_MIEJSCEUR as ""Birthplace"", o.OSOBA_TELKOM as ""Phone"",
