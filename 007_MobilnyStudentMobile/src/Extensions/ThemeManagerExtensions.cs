@@ -11,6 +11,8 @@ public static class ThemeManagerExtensions
     /// </summary>
     public static void ImportThemeOverrides(this ThemeManager themeManager, IEnumerable<Theme> themes)
     {
+        var currentTheme = themeManager.CurrentTheme;
+        var themeWasOverridden = themeManager.ThemeOverrides.Any(x => x.Name == currentTheme);
         themeManager.ThemeOverrides.Clear();
 
         foreach (var theme in themes)
@@ -18,9 +20,8 @@ public static class ThemeManagerExtensions
             themeManager.ThemeOverrides.Add(ImportTheme(theme));
         }
 
-        var currentTheme = themeManager.CurrentTheme;
-        // Reapplies the current theme only if one of the new overrides has its name.
-        if (themeManager.ThemeOverrides.Any(x => x.Name == currentTheme))
+        // Reapplies the current theme if it was overridden before or one of the new overrides has its name.
+        if (themeWasOverridden || themeManager.ThemeOverrides.Any(x => x.Name == currentTheme))
         {
             themeManager.ChangeTheme(currentTheme);
         }
