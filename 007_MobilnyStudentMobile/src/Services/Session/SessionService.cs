@@ -70,7 +70,7 @@ public class SessionService
         // from an earlier session is dropped before the new one is added.
         if (!_sessionWrapper.FirebaseEnabled) {
             if (!string.IsNullOrEmpty(_sessionWrapper.LastFirebaseTopic)) {
-                UnsubscribeFromPushNotifications(_sessionWrapper.LastFirebaseTopic);
+                await DropStaleTopicAsync(_sessionWrapper.LastFirebaseTopic);
             }
 
             // ReSharper disable once InterpolatedStringExpressionIsNotIFormattable
@@ -100,7 +100,7 @@ public class SessionService
 
         if (!_sessionWrapper.FirebaseEnabled) {
             if (!string.IsNullOrEmpty(_sessionWrapper.LastFirebaseTopic)) {
-                UnsubscribeFromPushNotifications(_sessionWrapper.LastFirebaseTopic);
+                await DropStaleTopicAsync(_sessionWrapper.LastFirebaseTopic);
             }
 
             // ReSharper disable once InterpolatedStringExpressionIsNotIFormattable
@@ -226,8 +226,8 @@ public class SessionService
     {
         _logger.LogDebug("Unsubscribing from push notifications");
 
-        // Only the topic is needed: a stale topic is dropped at login while push is still
-        // reported as disabled.
+        // Only the topic is needed, so a topic kept while push is reported as disabled is dropped
+        // too.
         if (string.IsNullOrEmpty(topic) || !Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.IsSupported) {
             _logger.LogWarning("Firebase is not supported or no topic is subscribed");
             return;
@@ -244,6 +244,22 @@ public class SessionService
 
             _messenger.Send<PushNotificationStatusChangedEvent>();
         });
+    }
+
+    private async Task DropStaleTopicAsync(string topic)
+    {
+        // Runs while push is reported as disabled, so the enabled flag is not checked here.
+        if (!Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.IsSupported) {
+            return;
+        }
+
+        try {
+            await Plugin.Firebase.CloudMessaging.CrossFirebaseCloudMessaging.Current.UnsubscribeFromTopicAsync(topic);
+            _sessionWrapper.LastFirebaseTopic = null;
+        }
+        catch (Exception ex) {
+            _logger.LogWarning(ex, "Failed to unsubscribe from push notifications");
+        }
     }
 
     private async Task HandlePostLogin()
