@@ -30,7 +30,9 @@ public partial class ClassScheduleEventDetailsPageModel : ViewModelBase
     #region Properties
 
     [ObservableProperty] private ClassScheduleEvent _scheduleEvent;
-    [ObservableProperty] private bool _canOpenLecturerProfile;
+    [ObservableProperty]
+    [NotifyCanExecuteChangedFor(nameof(OpenLecturerProfileCommand))]
+    private bool _canOpenLecturerProfile;
 
     #endregion
     
