@@ -46,13 +46,7 @@ public partial class PollFormLecturerSelectionPageModel : ViewModelBase
 			var lecturers = await _pollsService.GetPollLecturersAsync(id, cancellationToken);
 			Lecturers.Clear();
 			foreach (var lecturer in lecturers)
-				Lecturers.Add(new PollLecturerSelectionModel(lecturer));
-			
-			// Deferred query: it is re-evaluated for each lecturer in the loop below, checking
-			// answer sets by lecturer id.
-			var selectedLecturers = Lecturers.Where(x => PollForm.AnswerSets.Any(y => y.LecturerId == x.Payload.Id));
-			foreach (var lecturer in Lecturers.Where(x => selectedLecturers.Any(y => y.Payload.Id == x.Payload.Id)))
-				lecturer.IsSelected = true;
+				Lecturers.Add(new PollLecturerSelectionModel(lecturer) { IsSelected = PollForm.AnswerSets.Any(y => y.LecturerId == lecturer.Id) });
 		}
 		catch (Exception ex)
 		{
