@@ -41,7 +41,8 @@ public partial class SyllabusDetailsPageModel : ViewModelBase
 
     public ObservableCollection<SemesterSubjectsSyllabuses> SemesterSubjectsSyllabuses { get; } = [];
 
-    public string? Name { get; set; }
+    [ObservableProperty]
+    private string? _name;
 
     /// <summary>
     /// IndexOf compares by reference equality, so the selected semester must be an object from this
