@@ -9,7 +9,11 @@ namespace MobilnyStudent.Mobile.Views.ClassSchedules;
 
 public partial class ClassScheduleView
 {
-    public ClassSchedulePageModel Model { get; set; }
+    public ClassSchedulePageModel Model
+    {
+        get => (ClassSchedulePageModel)GetValue(ModelProperty);
+        set => SetValue(ModelProperty, value);
+    }
 
     /// <summary>
     /// Registered with a null default and one-way binding, so a hosting page's schedule model flows
