@@ -183,7 +183,6 @@ public partial class ClassScheduleView : ContentView
 
         this.control.PopupMenuShown += (object sender, PopupMenuShownEventArgs e) =>
         {
-            var p = new MySchedulePopupMenuShownEventArgs(e);
             // The null-conditional makes an empty selection skip the rewrite instead of throwing.
             if (control.SelectedAppointments.SelectedElements.FirstOrDefault()?.Element is class_schedule_item obj)
             {
@@ -215,8 +214,6 @@ public partial class ClassScheduleView : ContentView
                     e.Menu.RemoveItem(deleteItem.Id.ToString());
                 }
             }
-
-            p.RealEventArgs.Dismiss();
 
             return;
         };
