@@ -12,15 +12,34 @@ public partial class ProfileHeader : ContentView
         nameof(UserBackgroundImage),
         typeof(ImageSource),
         typeof(ProfileHeader),
-        default(ImageSource)
+        default(ImageSource),
+        coerceValue: (bindable, value) =>
+            ((ProfileHeader)bindable).CoerceUserBackgroundImage((ImageSource)value),
+        defaultValueCreator: bindable => ((ProfileHeader)bindable).CoerceUserBackgroundImage(default)
     );
 
     public static readonly BindableProperty UserImageProperty = BindableProperty.Create(
         nameof(UserImage),
         typeof(ImageSource),
         typeof(ProfileHeader),
-        default(ImageSource)
+        default(ImageSource),
+        coerceValue: (bindable, value) => ((ProfileHeader)bindable).CoerceUserImage((ImageSource)value),
+        defaultValueCreator: bindable => ((ProfileHeader)bindable).CoerceUserImage(default)
     );
+
+    private readonly ImageSource userBackgroundImagePlaceholder = ImageSource.FromFile("profile_background.jpg");
+
+    private readonly ImageSource userImagePlaceholder = ImageSource.FromFile("avatar_placeholder.png");
+
+    private ImageSource CoerceUserBackgroundImage(ImageSource value) =>
+        value == default || value == userBackgroundImagePlaceholder
+            ? (ShowUserBackgroundImagePlaceholder ? userBackgroundImagePlaceholder : default)
+            : value;
+
+    private ImageSource CoerceUserImage(ImageSource value) =>
+        value == default || value == userImagePlaceholder
+            ? (ShowUserImagePlaceholder ? userImagePlaceholder : default)
+            : value;
 
     /// <summary>
     /// Defaults to true, so a header with no background set still shows the placeholder picture
@@ -31,14 +50,17 @@ public partial class ProfileHeader : ContentView
             nameof(ShowUserBackgroundImagePlaceholder),
             typeof(bool),
             typeof(ProfileHeader),
-            true
+            true,
+            propertyChanged: (bindable, oldValue, newValue) =>
+                bindable.CoerceValue(UserBackgroundImageProperty)
         );
 
     public static readonly BindableProperty ShowUserImagePlaceholderProperty = BindableProperty.Create(
         nameof(ShowUserImagePlaceholder),
         typeof(bool),
         typeof(ProfileHeader),
-        true
+        true,
+        propertyChanged: (bindable, oldValue, newValue) => bindable.CoerceValue(UserImageProperty)
     );
 
     /// <summary>
@@ -74,10 +96,9 @@ public partial class ProfileHeader : ContentView
         {
             var userBackgroundImage = (ImageSource)GetValue(UserBackgroundImageProperty);
 
-            // The placeholder is substituted only in this getter, so the stored bindable value
-            // stays null; a template binding reading the property sees the substitute, but the
-            // binding only refreshes when UserBackgroundImageProperty itself changes, not when
-            // ShowUserBackgroundImagePlaceholder does.
+            // The placeholder is also applied to the stored bindable value by coercion, which is
+            // re-run when ShowUserBackgroundImagePlaceholder changes, so template bindings see
+            // the same result as this getter.
             if (userBackgroundImage == default && ShowUserBackgroundImagePlaceholder)
             {
                 userBackgroundImage = ImageSource.FromFile("profile_background.jpg");
