@@ -5,12 +5,15 @@ namespace MobilnyStudent.Mobile.Views.Shells;
 public partial class FlyoutHeader : ContentView
 {
     public static readonly BindableProperty ImageProperty = BindableProperty.Create(
-        nameof(Image), typeof(ImageSource), typeof(FlyoutHeader));
+        nameof(Image), typeof(ImageSource), typeof(FlyoutHeader),
+        coerceValue: (bindable, value) => ((FlyoutHeader)bindable).CoerceImage((ImageSource)value),
+        defaultValueCreator: bindable => ((FlyoutHeader)bindable).CoerceImage(default));
     /// <summary>
     /// Defaults to true, so a header with no image gets the placeholder unless this is turned off.
     /// </summary>
     public static readonly BindableProperty ShowImagePlaceholderProperty =
-        BindableProperty.Create(nameof(ShowImagePlaceholder), typeof(bool), typeof(FlyoutHeader), true);
+        BindableProperty.Create(nameof(ShowImagePlaceholder), typeof(bool), typeof(FlyoutHeader), true,
+            propertyChanged: (bindable, oldValue, newValue) => bindable.CoerceValue(ImageProperty));
     public static readonly BindableProperty FullNamePrefixProperty = BindableProperty.Create(
         nameof(FullNamePrefix), typeof(string), typeof(FlyoutHeader));
     public static readonly BindableProperty FullNameProperty = BindableProperty.Create(
@@ -18,10 +21,15 @@ public partial class FlyoutHeader : ContentView
     public static readonly BindableProperty FullNameSuffixProperty = BindableProperty.Create(
         nameof(FullNameSuffix), typeof(string), typeof(FlyoutHeader));
 
+    private readonly ImageSource imagePlaceholder = ImageSource.FromFile("avatar_placeholder.png");
+
     public FlyoutHeader()
     {
         InitializeComponent();
     }
+
+    private ImageSource CoerceImage(ImageSource value) =>
+        value == default || value == imagePlaceholder ? (ShowImagePlaceholder ? imagePlaceholder : default) : value;
 
     /// <summary>
     /// With no image and ShowImagePlaceholder false, this returns null.
@@ -31,8 +39,8 @@ public partial class FlyoutHeader : ContentView
         get
         {
             var image = (ImageSource)GetValue(ImageProperty);
-            // The placeholder is produced only here on read and is never stored, so the property
-            // value itself stays null.
+            // The placeholder is also applied to the stored value by coercion, which is re-run
+            // when ShowImagePlaceholder changes, so template bindings see the same result.
             if (image is null && ShowImagePlaceholder)
             {
                 // A new file source is created on every read while the image is null and
