@@ -193,7 +193,7 @@ public class AppJobTests
         await app.OpenAsync("Grupy", "INF-2-L3");
         await app.OpenAsync("Sylabusy", "Informatyka I stopnia, profil ogólnoakademicki");
         app.Phone.Tap("Informatyka I stopnia, profil ogólnoakademicki");
-        await app.Phone.WaitForAsync("Uczenie maszynowe");
+        Assert.Contains("Informatyka I stopnia, profil ogólnoakademicki", await app.Phone.WaitForAsync("Uczenie maszynowe"));
         app.Phone.Tap("Uczenie maszynowe");
         await app.Phone.WaitForAsync("zaliczenie");
 

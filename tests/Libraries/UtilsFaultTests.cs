@@ -58,11 +58,13 @@ public class UtilsFaultTests
     }
 
     [Fact]
-    public void EnumList_EmptyListRoundTripsAndUnknownValueThrows()
+    public void Enums_EmptyListsAndMembersWithoutValueRoundTripAndUnknownValueThrows()
     {
         var stored = EnumValueListStringConverter<Rodzaj>.ListToDbString(new List<Rodzaj>());
 
         Assert.Empty(EnumValueListStringConverter<Rodzaj>.ValueToEnumList(stored));
+        Assert.Empty(EnumValueListStringListConverter<Rodzaj>.ToEnumList(EnumValueListStringListConverter<Rodzaj>.ToStringList(new List<Rodzaj>())));
+        Assert.Equal(Rodzaj.Inny, EnumValueStringConverter<Rodzaj>.ToEnum(EnumValueStringConverter<Rodzaj>.ToDbString(Rodzaj.Inny)));
         Assert.Null(EnumValueListStringConverter<Rodzaj>.ListToDbString(null));
         Assert.Throws<InvalidOperationException>(() => EnumValueListStringConverter<Rodzaj>.ValueToEnumList(null));
         Assert.Throws<InvalidOperationException>(() => EnumValueStringConverter<Rodzaj>.ToEnum("X"));

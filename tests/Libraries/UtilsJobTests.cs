@@ -18,7 +18,8 @@ public enum Rodzaj
     [EnumValue("P"), Description("Prywatny adres")]
     Prywatny,
     [EnumValue("U")]
-    Uczelniany
+    Uczelniany,
+    Inny
 }
 
 public interface IRepo { }
