@@ -29,8 +29,8 @@ public class CarouselViewItemSource
     public PollDictionaryItem DictionaryItem { get; set; } // tekst pytania
     public PollFormPageModel Parent { get; set; }
 
-    public PollAnswerSet Answers { get; set; } //odpowiedzi
-    public PollQuestion Questions { get; set; }//questions
+    public PollAnswerSet AnswerSet { get; set; } //odpowiedzi
+    public PollQuestion Question { get; set; }//questions
 
     public int Index { get; set; }
 }

@@ -59,7 +59,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
         #region General Form configuration
 
         private readonly List<PollAnswer> _currentAnswers = new();
-        private readonly List<ViewElementItem> _viewElementsDictionary = new();
+        private readonly List<ViewElementItem> _viewElements = new();
         private MobilnyStudent.Core.Models.Polls.PollLecturer _currentlyGradedLecturer;
         private int _currentSectionIndex;
 
@@ -163,13 +163,13 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
 
             // Both lists describe only the section on screen. The dependency and clear logic rely
             // on them being rebuilt here.
-            _viewElementsDictionary.Clear();
+            _viewElements.Clear();
             _currentAnswers.Clear();
 
             foreach (var set in Model.AnswerSets)
             {
                 var gridView = new StackLayout();
-                _viewElementsDictionary.Add(new ViewElementItem(section.Id, (int)PollFormLement.Set, gridView));
+                _viewElements.Add(new ViewElementItem(section.Id, (int)PollFormElement.Set, gridView));
 
                 if (set.CanChooseLecturer || set.ImageVisible)
                 {
@@ -414,7 +414,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             grid.Add(carouselView, 0, grid.RowDefinitions.Count - 1);
 
             //Tylko opcje
-            var fieldDictionary = question.Fields.FirstOrDefault(x => x.ColumnType == 0);
+            var fieldDictionary = question.Fields.FirstOrDefault(x => x.ColumnType == (int)FieldColumnType.Dictionary);
             if (fieldDictionary == null)
             {
                 return grid;
@@ -429,8 +429,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                 .Select(x => new CarouselViewItemSource
             {
                 DictionaryItem = x,
-                Questions = question,
-                Answers = set,
+                Question = question,
+                AnswerSet = set,
                 Parent = this
             }).ToArray();
 
@@ -455,7 +455,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             var questionLabel = new Label { Text = question.Name };
             questionLabel.SetDynamicResource(VisualElement.StyleProperty, "LabelBase");
             layout.Children.Add(questionLabel);
-            _viewElementsDictionary.Add(new ViewElementItem(question.Id, (int)PollFormLement.Question, layout));
+            _viewElements.Add(new ViewElementItem(question.Id, (int)PollFormElement.Question, layout));
 
             foreach (var field in question.Fields)
             {
@@ -505,7 +505,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
                     Orientation = StackOrientation.Horizontal,
                     HorizontalOptions = LayoutOptions.Fill
                 };
-                _viewElementsDictionary.Add(new ViewElementItem(field.Id, (int)PollFormLement.Field, fieldLayout));
+                _viewElements.Add(new ViewElementItem(field.Id, (int)PollFormElement.Field, fieldLayout));
 
                 var component = GetControl(field, answer, set);
                 // Controls stay read-only once the poll is no longer in progress.
@@ -934,9 +934,9 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
         {
             // This runs after every answer change and once after a section is built. It only
             // toggles IsEnabled and never hides views.
-            UpdateDependenciesByViewType(Model.Dependencies.Sections, (int)PollFormLement.Set);
-            UpdateDependenciesByViewType(Model.Dependencies.Questions, (int)PollFormLement.Question);
-            UpdateDependenciesByViewType(Model.Dependencies.Fields, (int)PollFormLement.Field);
+            UpdateDependenciesByViewType(Model.Dependencies.Sections, (int)PollFormElement.Set);
+            UpdateDependenciesByViewType(Model.Dependencies.Questions, (int)PollFormElement.Question);
+            UpdateDependenciesByViewType(Model.Dependencies.Fields, (int)PollFormElement.Field);
         }
 
         private void UpdateDependenciesByViewType(IDictionary<int, List<PollDependency>> dependencies, int viewElementType)
@@ -945,7 +945,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             {
                 // Only views built for the current section are registered, so a dependency whose
                 // target is in another section has no effect here.
-                var currentItemView = _viewElementsDictionary.FirstOrDefault(x => x.Id == item.Key && x.Type == viewElementType);
+                var currentItemView = _viewElements.FirstOrDefault(x => x.Id == item.Key && x.Type == viewElementType);
                 if (currentItemView != null)
                 {
                     foreach (var val in item.Value)
@@ -998,8 +998,8 @@ namespace MobilnyStudent.Mobile.ViewModels.Polls
             }
 
             //Pobranie wszystkich pól
-            var nextQuestions = Model.Schema.Sections.SelectMany(x => x.Questions).SelectMany(x => x.Fields).ToList();
-            foreach (var field in nextQuestions)
+            var allFields = Model.Schema.Sections.SelectMany(x => x.Questions).SelectMany(x => x.Fields).ToList();
+            foreach (var field in allFields)
             {
                 //Odpowiedzi na bieżące pytanie, w każdym zestawie
                 // A set that shows the field needs one filled row for it; a dictionary field with
