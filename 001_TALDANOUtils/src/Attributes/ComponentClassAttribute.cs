@@ -11,13 +11,13 @@ namespace TALDANO.Utils.Attributes
         /// <summary>
         /// Gets or sets the component class for the component
         /// </summary>
-        private Type componentTyp;
+        private Type componentType;
         public Type ComponentType
         {
-            get { return componentTyp; }
+            get { return componentType; }
             set
             {
-                componentTyp = value;
+                componentType = value;
             }
         }
 
@@ -27,7 +27,7 @@ namespace TALDANO.Utils.Attributes
         /// <param name="component">Type for the component class</param>
         public ComponentClassAttribute(Type component)
         {
-            componentTyp = component;
+            componentType = component;
         }
     }
 }

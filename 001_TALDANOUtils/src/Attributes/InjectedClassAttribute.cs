@@ -13,13 +13,13 @@ namespace TALDANO.Utils.Attributes
         /// Gets or sets the type for the interface used to inject an object
         /// in code
         /// </summary>
-        private Type intefaceType;
+        private Type interfaceType;
         public Type InterfaceType
         {
-            get { return intefaceType; }
+            get { return interfaceType; }
             set
             {
-                intefaceType = value;
+                interfaceType = value;
             }
         }
         /// <summary>

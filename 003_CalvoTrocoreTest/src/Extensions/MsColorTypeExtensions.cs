@@ -7,56 +7,56 @@ namespace CalvoTro.coreTest.Extensions
     {
         public static string TypeToHexColor(this MsColorType colorType)
         {
-            string resultProcessor = "";
+            string hexColor = "";
             // Any value not listed, including a number cast into the enum, returns an empty
             // string.
             switch (colorType)
             {
                 case MsColorType.White:
                     {
-                        resultProcessor = Color.White.ToHexString();
+                        hexColor = Color.White.ToHexString();
                     }
                     break;
                 case MsColorType.Red:
                     {
-                        resultProcessor = Color.Red.ToHexString();
+                        hexColor = Color.Red.ToHexString();
                     }
                     break;
                 case MsColorType.Green:
                     {
-                        resultProcessor = Color.Green.ToHexString();
+                        hexColor = Color.Green.ToHexString();
                     }
                     break;
                 case MsColorType.Orange:
                     {
-                        resultProcessor = Color.Orange.ToHexString();
+                        hexColor = Color.Orange.ToHexString();
                     }
                     break;
                 case MsColorType.Gray:
                     {
-                        resultProcessor = Color.Gray.ToHexString();
+                        hexColor = Color.Gray.ToHexString();
                     }
                     break;
                 case MsColorType.Black:
                     {
-                        resultProcessor = Color.Black.ToHexString();
+                        hexColor = Color.Black.ToHexString();
                     }
                     break;
                 case MsColorType.Blue:
                     {
-                        resultProcessor = Color.Blue.ToHexString();
+                        hexColor = Color.Blue.ToHexString();
                     }
                     break;
                 case MsColorType.LightOrangeRed:
                     {
                         // This value is written in lowercase, unlike the uppercase output of
                         // ToHexString.
-                        resultProcessor = @"#ffb49b";
+                        hexColor = @"#ffb49b";
                     }
                     break;
             }
 
-            return resultProcessor;
+            return hexColor;
         }
     }
 }

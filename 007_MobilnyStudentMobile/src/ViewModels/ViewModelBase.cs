@@ -47,7 +47,7 @@ public abstract class ViewModelBase :
         {
             TaskCanceledException => Task.CompletedTask,
             OperationCanceledException => Task.CompletedTask,
-            _ => this.GetFriendlyExceptionAlert(ex, messageOverride),
+            _ => this.ShowFriendlyExceptionAlertAsync(ex, messageOverride),
         };
     }
 
@@ -55,7 +55,7 @@ public abstract class ViewModelBase :
     /// A status code on the HttpRequestException means the server answered, so the server message
     /// is shown; without one the request never got a reply and the network message is shown.
     /// </summary>
-    protected Task GetFriendlyExceptionAlert(Exception ex, string? messageOverride = null)
+    protected Task ShowFriendlyExceptionAlertAsync(Exception ex, string? messageOverride = null)
     {
         string message = ex switch
         {
@@ -82,11 +82,11 @@ public abstract class ViewModelBase :
     /// </summary>
     protected virtual async Task ToggleThemeAsync()
     {
-        var theme = this.UIService.ThemeManager;
+        var themeManager = this.UIService.ThemeManager;
 
-        string theme_name = theme.CurrentTheme;
-        AppTheme theme_variant = theme.CurrentThemeVariant;
-        var theme_names = theme.Themes.Select(x => x.Name).ToList();
+        string theme_name = themeManager.CurrentTheme;
+        AppTheme theme_variant = themeManager.CurrentThemeVariant;
+        var theme_names = themeManager.Themes.Select(x => x.Name).ToList();
         int index = theme_names.IndexOf(theme_name);
 
         switch (theme_variant)

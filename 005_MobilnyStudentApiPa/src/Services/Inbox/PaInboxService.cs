@@ -18,10 +18,10 @@ public class PaInboxService : IInboxService
         _mediator = mediator;
     }
 
-    public Task<IEnumerable<Message>> GetMessagesAsync(PersonType personType, int id,
+    public Task<IEnumerable<Message>> GetMessagesAsync(PersonType personType, int userId,
         CancellationToken cancellationToken = default)
     {
-        return _mediator.Send(new GetMessages.Request(personType, id), cancellationToken);
+        return _mediator.Send(new GetMessages.Request(personType, userId), cancellationToken);
     }
 
     /// <summary>

@@ -26,7 +26,7 @@ namespace MobilnyStudent.Core.Models.Dashboard
         /// Untyped, so consumers must know the runtime type.
         /// </summary>
         public object ScheduleType { get; set; }
-        public object IndictentType { get; set; }
+        public object IncidentType { get; set; }
         public string IncidentString { get; set; }
         public string IncidentColor { get; set; }
         public string Label { get; set; }

@@ -41,22 +41,22 @@ public class LogSourceEnricher : ILogEventEnricher
             return;
         }
 
-        (string? from, string? to) = callingMethod.Name.StartsWith("MoveNext")
+        (string? typeName, string? methodName) = callingMethod.Name.StartsWith("MoveNext")
             ? GetFromMoveNext(callingMethod) : GetFromMethod(callingMethod);
 
-        if (string.IsNullOrEmpty(from) || string.IsNullOrEmpty(to))
+        if (string.IsNullOrEmpty(typeName) || string.IsNullOrEmpty(methodName))
         {
             return;
         }
 
-        var value = $"{from}.{to}";
+        var value = $"{typeName}.{methodName}";
 
         // Keeps any "Source" already set on the event, for example one pushed through the log
         // context.
         logEvent.AddPropertyIfAbsent(propertyFactory.CreateProperty("Source", value));
     }
 
-    private static (string? From, string? To) GetFromMoveNext(MethodBase? method)
+    private static (string? TypeName, string? MethodName) GetFromMoveNext(MethodBase? method)
     {
         if (method is null || !method.Name.StartsWith("MoveNext"))
         {
@@ -72,17 +72,17 @@ public class LogSourceEnricher : ILogEventEnricher
             return (string.Empty, string.Empty);
         }
 
-        var from = paths[0].Split('.').LastOrDefault();
-        var to = paths[1];
+        var typeName = paths[0].Split('.').LastOrDefault();
+        var methodName = paths[1];
 
-        return (from, to);
+        return (typeName, methodName);
     }
 
-    private static (string? From, string? To) GetFromMethod(MethodBase method)
+    private static (string? TypeName, string? MethodName) GetFromMethod(MethodBase method)
     {
-        var from = method?.DeclaringType?.Name;
-        var to = method?.Name;
+        var typeName = method?.DeclaringType?.Name;
+        var methodName = method?.Name;
 
-        return (from, to);
+        return (typeName, methodName);
     }
 }

@@ -69,8 +69,8 @@ public partial class ClassSchedulesPageModel : ViewModelBase
 			var user = Session.User;
 			// Both timetable kinds are requested for the signed-in user's own id; only the
 			// schedule type differs.
-			var id = new ClassScheduleRequest(user.Id!.Value, schedule.Type, user.Id.Value, user.PersonType);
-			await UIService.Navigation.GoToAsync(nameof(Views.ClassSchedules.ClassSchedulePage), ("Id", id));
+			var request = new ClassScheduleRequest(user.Id!.Value, schedule.Type, user.Id.Value, user.PersonType);
+			await UIService.Navigation.GoToAsync(nameof(Views.ClassSchedules.ClassSchedulePage), ("Id", request));
 		}
 		catch (Exception e)
 		{

@@ -34,7 +34,7 @@ public partial class HelpPageModel(
         {
             // Placeholder contact, FAQ and privacy values are set first; if the service call below
             // throws, they stay on screen because the catch only logs.
-            SetMockData();
+            SetFallbackHelpData();
 
             HelpModule helpConfig = Session.AcademyConfiguration.Help;
 
@@ -77,7 +77,7 @@ public partial class HelpPageModel(
         await Browser.OpenAsync(uri);
     }
 
-    private void SetMockData()
+    private void SetFallbackHelpData()
     {
         Contact = """
                   EXAMPLE VENDOR

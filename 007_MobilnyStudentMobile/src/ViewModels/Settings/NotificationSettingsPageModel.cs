@@ -119,8 +119,8 @@ public partial class NotificationSettingsPageModel : ViewModelBase, CommunityToo
                 await UIService.Dialog.AlertAsync(new(AppResources.Warning, AppResources.Settings_Notifications_AsyncChange, AppResources.Ok));
                 // Subscription key is the institution code and user id joined by an underscore,
                 // e.g. code "ABC" and id 42 give "ABC_42".
-                var login = $"{Session.AcademyConfiguration.Login!.InstitutionCode}_{Session.User!.AbpUserId}";
-                _sessionService.SubscribeForPushNotifications(login);
+                var topic = $"{Session.AcademyConfiguration.Login!.InstitutionCode}_{Session.User!.AbpUserId}";
+                _sessionService.SubscribeForPushNotifications(topic);
             }
         }
         catch (Exception ex)

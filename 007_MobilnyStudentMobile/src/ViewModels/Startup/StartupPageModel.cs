@@ -71,7 +71,7 @@ public partial class StartupPageModel : ViewModelBase
         catch (Exception e)
         {
             _logger.LogError(e, "Failed to restore session");
-            await GetFriendlyExceptionAlert(e, AppResources.Startup_ErrorRestoringSession);
+            await ShowFriendlyExceptionAlertAsync(e, AppResources.Startup_ErrorRestoringSession);
             Session.Clear();
             await UIService.Navigation.GoToAsync("//AcademiesPage");
         }

@@ -18,9 +18,9 @@ public partial class AcademyLoginPage : IQueryAttributable
     /// </summary>
     public async void ApplyQueryAttributes(IDictionary<string, object> query)
     {
-        var id = GetFromQuery<Core.Models.Academies.Academy>(query, nameof(Core.Models.Academies.Academy.Id));
+        var academy = GetFromQuery<Core.Models.Academies.Academy>(query, nameof(Core.Models.Academies.Academy.Id));
         
-        await _pageModel.InitCommand.ExecuteAsync(id);
+        await _pageModel.InitCommand.ExecuteAsync(academy);
     }
 
     private void Entry_Focused(object sender, FocusEventArgs e)

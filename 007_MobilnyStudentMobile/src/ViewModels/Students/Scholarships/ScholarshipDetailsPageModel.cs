@@ -50,10 +50,10 @@ namespace MobilnyStudent.Mobile.ViewModels.Students.Scholarships
         {
             try
             {
-                var session = Session.User;
+                var user = Session.User;
                 
                 var scholarshipDetails = await _scholarshipsService
-                    .GetScholarshipDetailsAsync(id, (int)session.PersonType, session.Id!.Value, cancellationToken);
+                    .GetScholarshipDetailsAsync(id, (int)user.PersonType, user.Id!.Value, cancellationToken);
 
                 Model = scholarshipDetails;
                 // A missing ruling or a null flag counts as not accepted, so download stays
@@ -78,7 +78,7 @@ namespace MobilnyStudent.Mobile.ViewModels.Students.Scholarships
 
             try
             {
-                var session = Session.User;
+                var user = Session.User;
 
                 var scholarshipId = Model.Id;
                 var rulingId = Model.Ruling.Id;
@@ -86,10 +86,10 @@ namespace MobilnyStudent.Mobile.ViewModels.Students.Scholarships
                 // The acceptance is sent first, and the PDF is requested only after that call
                 // returns. If acceptance throws, no download is attempted.
                 await _scholarshipsService
-                    .AcceptScholarshipRulingRulesAsync(scholarshipId, rulingId, session.PersonId, cancellationToken);
+                    .AcceptScholarshipRulingRulesAsync(scholarshipId, rulingId, user.PersonId, cancellationToken);
 
                 var pdf = await _scholarshipsService
-                    .GetScholarshipRulingAsync(scholarshipId, rulingId, session.PersonId, cancellationToken);
+                    .GetScholarshipRulingAsync(scholarshipId, rulingId, user.PersonId, cancellationToken);
 
                 // The service returns the PDF as a base64 string. Malformed text throws here and
                 // is reported as a download failure.

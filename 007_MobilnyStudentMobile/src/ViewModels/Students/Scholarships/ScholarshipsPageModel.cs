@@ -70,10 +70,10 @@ namespace MobilnyStudent.Mobile.ViewModels.Students.Scholarships
                 SemesterScholarships.Clear();
                 Scholarships.Clear();
 
-                var session = Session.User;
+                var user = Session.User;
 
                 var semesters = await _scholarshipsService
-                    .GetScholarshipsAsync(session.Id!.Value, cancellationToken);
+                    .GetScholarshipsAsync(user.Id!.Value, cancellationToken);
 
                 foreach (var semester in semesters) SemesterScholarships.Add(semester);
                 SelectedSemesterScholarships = SemesterScholarships.FirstOrDefault(x => x.Semester.Id == selectedSemesterId)

@@ -32,7 +32,7 @@ public partial class SubjectDetailsPageModel : ViewModelBase
 		_subjectsService = subjectsService;
 	}
 
-	public bool CanOpenSubjectScheduleAsync { get; private set; }
+	public bool CanOpenSubjectSchedule { get; private set; }
 	public bool CanOpenLecturerProfilePage { get; private set; }
 
 	#endregion
@@ -47,7 +47,7 @@ public partial class SubjectDetailsPageModel : ViewModelBase
 			Model = await _subjectsService.GetSubjectDetailsAsync(subject.Id, (int)subject.Type, cancellationToken);
 			// The flags are set only after the details load succeeds, so a failed load never
 			// enables either command.
-			CanOpenSubjectScheduleAsync = Session.FeatureManager.IsEnabled("AllowOpenSubjectSchedule");
+			CanOpenSubjectSchedule = Session.FeatureManager.IsEnabled("AllowOpenSubjectSchedule");
 			// NotifyCanExecuteChanged is needed here because the flags are plain properties that
 			// raise no change notification of their own.
 			OpenClassScheduleCommand.NotifyCanExecuteChanged();
@@ -64,7 +64,7 @@ public partial class SubjectDetailsPageModel : ViewModelBase
 		}
 	}
 
-	[RelayCommand(CanExecute = nameof(CanOpenSubjectScheduleAsync))]
+	[RelayCommand(CanExecute = nameof(CanOpenSubjectSchedule))]
 	private async Task OpenClassScheduleAsync(SubjectModuleDetails subject)
 	{
 		try

@@ -19,8 +19,8 @@ public partial class ForcedFinancesPage : ContentPageBase, IQueryAttributable
     /// </summary>
     public async void ApplyQueryAttributes(IDictionary<string, object> query)
     {
-        var propertyValue = GetFromQuery<DashboardFinances>(query, nameof(DashboardFinances.Id));
-        await _pageModel.InitCommand.ExecuteAsync(propertyValue);
+        var finances = GetFromQuery<DashboardFinances>(query, nameof(DashboardFinances.Id));
+        await _pageModel.InitCommand.ExecuteAsync(finances);
     }
 
     /// <summary>
