@@ -25,6 +25,8 @@ using MobilnyStudent.Core.Services.Students.Syllabuses;
 using LecturerProfiles = MobilnyStudent.Core.Services.Lecturers.Profiles.IProfilesService;
 using StudentProfiles = MobilnyStudent.Core.Services.Students.Profiles.IProfilesService;
 using static MobilnyStudent.Tests.ApiPa.StandIn;
+using ChargeType = CalvoTro.coreTest.MS.Const.ChargeType;
+using PollingSaveOperationType = CalvoTro.coreTest.MS.Const.PollingSaveOperationType;
 
 namespace MobilnyStudent.Tests.ApiPa;
 
@@ -324,7 +326,7 @@ public class ApiPaJobTests
     {
         await using var api = await StartAsync();
 
-        var details = await api.Get<ISubjectsService>().GetSubjectDetailsAsync(901, 78);
+        var details = await api.Get<ISubjectsService>().GetSubjectDetailsAsync(901, (int)SubjectType.List);
 
         Assert.Equal("4.5", Assert.Single(details.PartialGrades).GradeSymbol);
     }
@@ -382,7 +384,7 @@ public class ApiPaJobTests
     {
         await using var api = await StartAsync();
 
-        Assert.Equal(704, Assert.Single(await api.Get<IFinancesService>().GetChargesAsync(StudId, 2)).Id);
+        Assert.Equal(704, Assert.Single(await api.Get<IFinancesService>().GetChargesAsync(StudId, (int)ChargeType.Dormitory)).Id);
     }
 
     [Fact]
@@ -411,7 +413,7 @@ public class ApiPaJobTests
     {
         await using var api = await StartAsync();
 
-        var details = await api.Get<IScholarshipsService>().GetScholarshipDetailsAsync(1101, 1, StudId, default);
+        var details = await api.Get<IScholarshipsService>().GetScholarshipDetailsAsync(1101, (int)PersonType.Student, StudId, default);
 
         Assert.Equal("DEC/STY/12/2026", details.Ruling.Number);
         Assert.False(details.Ruling.AcceptedRules);
@@ -425,7 +427,7 @@ public class ApiPaJobTests
 
         await scholarships.AcceptScholarshipRulingRulesAsync(1101, 1201, 200, default);
 
-        Assert.True((await scholarships.GetScholarshipDetailsAsync(1101, 1, StudId, default)).Ruling.AcceptedRules);
+        Assert.True((await scholarships.GetScholarshipDetailsAsync(1101, (int)PersonType.Student, StudId, default)).Ruling.AcceptedRules);
     }
 
     [Fact]
@@ -568,7 +570,7 @@ public class ApiPaJobTests
         var polls = api.Get<IPollsService>();
         var set = new MsAnswerSetInputDto { Id = 1601, Answers = [new MsAnswerDto { FieldId = 111, KeyId = 2 }] };
 
-        await polls.SavePollAsync(1501, new[] { set }, 1);
+        await polls.SavePollAsync(1501, new[] { set }, (int)PollingSaveOperationType.SaveAndConfirm);
 
         Assert.Equal(2, Assert.Single((await polls.GetPollDetailsAsync(1501)).AnswerSets.Single().Answers).KeyId);
         Assert.Empty(await polls.GetCurrentPollsAsync());

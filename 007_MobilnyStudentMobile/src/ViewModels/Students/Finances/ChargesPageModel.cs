@@ -36,7 +36,7 @@ public partial class ChargesPageModel : ViewModelBase
         try
         {
             var user = Session.User;
-            var loadedCharges = await _financesService.GetChargesAsync(user.Id.Value, 0, cancellationToken);
+            var loadedCharges = await _financesService.GetChargesAsync(user.Id.Value, (int)ChargeType.Normal, cancellationToken);
             
             // Date only, so a charge due today counts as pending, not overdue.
             var today = DateTime.Today;
@@ -85,8 +85,8 @@ public partial class ChargesPageModel : ViewModelBase
         try
         {
             await UIService.Navigation.GoToAsync("ChargeDetailsPage",
-                ("Id", (object)charge),
-                ("Type", (object)ChargeType.Normal));
+                ("Id", charge),
+                ("Type", ChargeType.Normal));
         }
         catch (Exception ex)
         {

@@ -4,6 +4,7 @@ using MobilnyStudent.Mobile.ViewModels.Students.Finances;
 using System;
 using System.Collections.Generic;
 using System.Text;
+using ChargeType = CalvoTro.coreTest.MS.Const.ChargeType;
 
 namespace MobilnyStudent.Mobile.Views.Students.Finances;
 
@@ -27,8 +28,8 @@ public partial class ChargeDetailsPage : ContentPageBase, IQueryAttributable
         // before the charge is loaded.
         Title = type switch
         {
-            0 => LocalizationResourceManager.Instance.GetString("Shell_Finances_Charges"),
-            2 => LocalizationResourceManager.Instance.GetString("Shell_Dormitories_Charges")
+            (int)ChargeType.Normal => LocalizationResourceManager.Instance.GetString("Shell_Finances_Charges"),
+            (int)ChargeType.Dormitory => LocalizationResourceManager.Instance.GetString("Shell_Dormitories_Charges")
         };
 
         // The "Id" query entry holds the whole Charge object, which is passed straight to the page
