@@ -327,7 +327,7 @@ public sealed class Phone
 
     /// <summary>What a touchable thing shows; the buttons inside it are touched by themselves, so their texts are not its own.</summary>
     private static string Text(Element element) =>
-        string.Join("\n", ((IVisualTreeElement)element).GetVisualTreeDescendants().OfType<Element>()
+        string.Join("\n", element.GetVisualTreeDescendants().OfType<Element>()
             .Where(e => e == element || e is not Button).Select(Describe).Where(t => t != null));
 
     /// <summary>Taps the innermost touchable thing that shows <paramref name="text"/>: a button, a tappable view, a list item, a toolbar item.</summary>
@@ -363,7 +363,7 @@ public sealed class Phone
             case null:
                 throw new InvalidOperationException($"Nothing to tap shows \"{text}\"; the screen is:\n{Screen()}");
             case Button button:
-                if (Shell != null && FlyoutViews().Any(v => v == button || ((IVisualTreeElement)v).GetVisualTreeDescendants().Contains(button)))
+                if (Shell != null && FlyoutViews().Any(v => v == button || v.GetVisualTreeDescendants().Contains(button)))
                 {
                     Shell.FlyoutIsPresented = false;
                 }

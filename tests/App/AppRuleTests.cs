@@ -25,7 +25,7 @@ public class AppRuleTests
             var page = (Page)app.Phone.MauiApp.Services.GetRequiredService(type);
             Assert.True(page is not ContentPage content || content.Content != null, type.Name);
             // Keys with a dot are implicit styles' (a type's name), which may be absent.
-            keys.AddRange(((IVisualTreeElement)page).GetVisualTreeDescendants().OfType<Element>()
+            keys.AddRange(page.GetVisualTreeDescendants().OfType<Element>()
                 .SelectMany(e => DynamicKeys(e).Where(key => !key.Contains('.')).Select(key => (type.Name, e, key))));
         }
         var missing = keys.Where(x => !Found(x.Element, x.Key, app.Phone.App)).Select(x => $"{x.Page}: {x.Key}").Distinct();

@@ -60,7 +60,6 @@ namespace TALDANO.Utils.Extensions
         /// <returns>Minuty robocze.</returns>
         public static int KonwertujMinutyNaRoboczoMinuty(this int czas, int dobaGodziny = 24)
         {
-            int tabela = 0;
             int minutNaDzien = 24 * 60;
 
             int dni = czas / minutNaDzien; // ilosc dni
@@ -72,14 +71,11 @@ namespace TALDANO.Utils.Extensions
 
             // Each full 24-hour day is replaced by dobaGodziny hours. With 8: 2000 gives 1 day and
             // 560 minutes, so 560 + 480 = 1040.
-            tabela = minuty + (godzinyCalosc * 60) + (dni * (dobaGodziny * 60));
-
-            return tabela;
+            return minuty + (godzinyCalosc * 60) + (dni * (dobaGodziny * 60));
         }
 
         public static int KonwertujRoboczoMinutyNaMinuty(this int czas, int dobaGodziny = 8)
         {
-            int tabela = 0;
             int minutRoboczoNaDzien = dobaGodziny * 60;
 
             int dni = czas / minutRoboczoNaDzien; // ilosc dni
@@ -90,9 +86,7 @@ namespace TALDANO.Utils.Extensions
             int minuty = zmienna % 60;
 
             // The reverse mapping. With 8: 1000 gives 2 days and 40 minutes, so 40 + 2880 = 2920.
-            tabela = minuty + (godziny * 60) + (dni * (24 * 60));
-
-            return tabela;
+            return minuty + (godziny * 60) + (dni * (24 * 60));
         }
     }
 }

@@ -35,8 +35,7 @@ namespace TALDANO.Utils.Helpers
                 f -= 7;
             // Only the year of the input is used. The result is at midnight with the time part
             // cleared.
-            DateTime pask = new DateTime(date.Year, 3, 22).AddDays(f + p);
-            return pask;
+            return new DateTime(date.Year, 3, 22).AddDays(f + p);
         }
     }
 }

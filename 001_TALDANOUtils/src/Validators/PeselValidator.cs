@@ -43,8 +43,7 @@ namespace TALDANO.Utils.Validators
 
         public static bool WalidujPesel(string peselNumber)
         {
-            var result = new PeselValidator(peselNumber);
-            return result.SprawdzPesel();
+            return new PeselValidator(peselNumber).SprawdzPesel();
         }
 
         public bool SprawdzPesel()

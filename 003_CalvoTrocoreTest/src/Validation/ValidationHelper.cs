@@ -14,8 +14,7 @@ namespace CalvoTro.coreTest.Validation
                 return false;
             }
 
-            var regex = new Regex(EmailRegex);
-            return regex.IsMatch(value);
+            return Regex.IsMatch(value, EmailRegex);
         }
     }
 }

@@ -32,8 +32,7 @@ namespace MobilnyStudent.ApiPa.Json
 
         public override void Write(Utf8JsonWriter writer, Color value, JsonSerializerOptions options)
         {
-            var hexColor = value.ToArgbHexString(); // Convert Color to hexadecimal string
-            writer.WriteStringValue(hexColor);
+            writer.WriteStringValue(value.ToArgbHexString());
 
         }
     }

@@ -15,7 +15,7 @@ public static class ColorExtensions
         var red = (int)Math.Min(255, color.R + (255 - color.R) * factor);
         var green = (int)Math.Min(255, color.G + (255 - color.G) * factor);
         var blue = (int)Math.Min(255, color.B + (255 - color.B) * factor);
-        return Color.FromArgb((int)color.A, red, green, blue);
+        return Color.FromArgb(color.A, red, green, blue);
     }
 
     /// <summary>
@@ -28,7 +28,7 @@ public static class ColorExtensions
         var red = (int)(color.R * (1 - factor));
         var green = (int)(color.G * (1 - factor));
         var blue = (int)(color.B * (1 - factor));
-        return Color.FromArgb((int)color.A, red, green, blue);
+        return Color.FromArgb(color.A, red, green, blue);
     }
 
     /// <summary>

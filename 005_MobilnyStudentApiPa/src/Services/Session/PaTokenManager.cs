@@ -35,12 +35,8 @@ public class PaTokenManager(HttpClient httpClient) : ITokenManager
     /// </summary>
     public bool IsTokenExpired(string token)
     {
-        var tokenHandle = new JwtSecurityTokenHandler();
-
-        var readToken = tokenHandle.ReadToken(token);
-
         // A token whose expiry equals the current UTC time already counts as expired.
-        return readToken.ValidTo <= DateTime.UtcNow;
+        return new JwtSecurityTokenHandler().ReadToken(token).ValidTo <= DateTime.UtcNow;
     }
 
     /// <summary>

@@ -20,7 +20,6 @@ public partial class ClassScheduleEventDetailsPage : ContentPageBase, IQueryAttr
 		{
 			{
 				"LoadDataTemplate",
-				(DataTemplate)
 				new DataTemplate(() =>
 				{
 					var tapGestureRecognizer = new TapGestureRecognizer
@@ -126,7 +125,7 @@ public partial class ClassScheduleEventDetailsPage : ContentPageBase, IQueryAttr
 					// its binding without one.
 					arrowRightIconLabel.SetBinding(
 						SemanticProperties.DescriptionProperty,
-						((IMarkupExtension<BindingBase>)new LocalizeExtension { Name = "A_ChevronRight" }).ProvideValue(null));
+						new LocalizeExtension { Name = "A_ChevronRight" }.ProvideValue(null!));
 
 					containerGrid.Children.Add(lecturerIconLabel);
 					containerGrid.Children.Add(lecturerNameLabel);

@@ -214,9 +214,8 @@ public partial class ClassScheduleEventDetailsPage : ContentPageBase, IQueryAttr
 
     private static BindingBase Localize(string name)
     {
-        var extension = new LocalizeExtension { Name = name };
         // ProvideValue is called with a null service provider.
-        return ((IMarkupExtension<BindingBase>)extension).ProvideValue(null);
+        return new LocalizeExtension { Name = name }.ProvideValue(null!);
     }
 
     /// <summary>

@@ -31,9 +31,7 @@ namespace CalvoTro.coreTest.MS.Announcements.Dto
         /// </summary>
         public override IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            var ListValidationResult = new List<ValidationResult>(); 
-            
-            return ListValidationResult;
+            return new List<ValidationResult>();
         }
     }
 }

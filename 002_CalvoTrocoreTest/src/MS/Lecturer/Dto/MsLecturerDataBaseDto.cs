@@ -15,17 +15,7 @@ namespace CalvoTro.coreTest.MS.Lecturer.Dto
         /// <summary>
         /// Built from Name, Degree and Position on each read; for example "dr Anna Kowal, prof.".
         /// </summary>
-        public string FullName
-        {
-            get
-            {
-                var lecturerNameBuilder = new LecturerNameBuilder(Name);
-
-                var name = lecturerNameBuilder.WithDegree(Degree).WithPosition(Position).Build();
-
-                return name;
-            }
-        }
+        public string FullName => new LecturerNameBuilder(Name).WithDegree(Degree).WithPosition(Position).Build();
 
         [Obsolete]
         public bool IsPlanVisible { get; set; }

@@ -29,7 +29,7 @@ namespace CalvoTro.coreTest.MS.Login.Dto
             // The image is decoded only to read its size for the ratio.
             var image = System.Drawing.Image.FromStream(new MemoryStream(imageBytes));
             // Ratio is height over width; for example 400 by 200 gives 0.5.
-            var aspectRatio = (double)image.Height / (double)image.Width;
+            var aspectRatio = (double)image.Height / image.Width;
 
             return new MsPictureDto
             {

@@ -34,9 +34,8 @@ public partial class SummaryPageModel : ViewModelBase
             // User.Id is nullable; .Value throws when it is empty, and that ends in the catch
             // below.
             var user = Session.User;
-            var state = await _financesService.GetSummaryAsync(user.Id.Value, cancellationToken);
             // On failure FinancesState keeps its previous value, which is null on first load.
-            FinancesState = state;
+            FinancesState = await _financesService.GetSummaryAsync(user.Id.Value, cancellationToken);
         }
         catch (Exception ex)
         {

@@ -94,11 +94,10 @@ public partial class SubjectsPageModel : ViewModelBase
 		try
 		{
 			var currentSemesterIndex = SubjectSemesters.IndexOf(SelectedSemester);
-			var prevSemesterIndex = currentSemesterIndex - 1;
 
 			// CanExecute keeps the index at 1 or above here; any out-of-range case still ends in
 			// the catch below.
-			SelectedSemester = SubjectSemesters[prevSemesterIndex];
+			SelectedSemester = SubjectSemesters[currentSemesterIndex - 1];
 
 			Subjects.Clear();
 			foreach (var subject in SelectedSemester?.Subjects ?? [])
@@ -119,9 +118,8 @@ public partial class SubjectsPageModel : ViewModelBase
 		try
 		{
 			var currentSemesterIndex = SubjectSemesters.IndexOf(SelectedSemester);
-			var nextSemesterIndex = currentSemesterIndex + 1;
 
-			SelectedSemester = SubjectSemesters[nextSemesterIndex];
+			SelectedSemester = SubjectSemesters[currentSemesterIndex + 1];
 
 			Subjects.Clear();
 			foreach (var subject in SelectedSemester?.Subjects ?? [])

@@ -182,7 +182,7 @@ public partial class SubjectFormView : ContentView
 
     private static BindingBase Localize(string name)
     {
-        return ((IMarkupExtension<BindingBase>)new LocalizeExtension { Name = name }).ProvideValue(null);
+        return new LocalizeExtension { Name = name }.ProvideValue(null!);
     }
 
     private static T GetResource<T>(string key)

@@ -148,10 +148,9 @@ public partial class SubjectsPage : ContentPageBase
 
     private IValueConverter? FindConverter(string key)
     {
-        object? value = null;
         // Page resources are searched first, then the application's. The result is null when the
         // key is missing or the value is not a converter.
-        if (!Resources.TryGetValue(key, out value))
+        if (!Resources.TryGetValue(key, out var value))
             Application.Current?.Resources.TryGetValue(key, out value);
         return value as IValueConverter;
     }
@@ -160,5 +159,5 @@ public partial class SubjectsPage : ContentPageBase
     /// The extension is used outside XAML here, so no service provider is passed to ProvideValue.
     /// </summary>
     private static BindingBase Localize(string name) =>
-        ((IMarkupExtension<BindingBase>)new LocalizeExtension { Name = name }).ProvideValue(null!);
+        new LocalizeExtension { Name = name }.ProvideValue(null!);
 }
