@@ -5,9 +5,10 @@ using MobilnyStudent.Mobile.ViewModels.Academies;
 namespace MobilnyStudent.Tests.App;
 
 /// <summary>
-/// One test per job of the app (jobs 1-8 of JOBS.md), each from the app's start through MauiProgram on the
-/// device stand-in against the API stand-in: touches and typing on the screen, assertions on what it shows,
-/// what the phone opened or kept, and what the API stand-in kept.
+/// One test per job of the app (start, academy and login, course of study, dashboard, inbox, class schedules,
+/// subjects, profile), each from the app's start through MauiProgram on the device stand-in against the API
+/// stand-in: touches and typing on the screen, assertions on what it shows, what the phone opened or kept, and
+/// what the API stand-in kept.
 /// </summary>
 [Collection(AppCollection.Name)]
 public class AppJobTests

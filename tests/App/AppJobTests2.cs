@@ -9,8 +9,9 @@ using Plugin.Firebase.CloudMessaging;
 namespace MobilnyStudent.Tests.App;
 
 /// <summary>
-/// One test per job of the app (jobs 9-16 of JOBS.md), each from the app's start through MauiProgram on the
-/// device stand-in against the API stand-in, behind the licence check by the fixture's own call.
+/// One test per job of the app (ID card, finances, scholarships, dormitories, polls, help, settings, app lock),
+/// each from the app's start through MauiProgram on the device stand-in against the API stand-in, behind the
+/// licence check by the fixture's own call.
 /// </summary>
 [Collection(AppCollection.Name)]
 public class AppJobTests2
@@ -238,7 +239,7 @@ public class AppJobTests2
         Assert.Contains("Aplikacja jest zablokowana", await app.Phone.SettleAsync());
     }
 
-    public const int StandInStud = 2001;
+    public const int StandInStud = ApiPa.StandIn.StudId;
 
     /// <summary>Leaves a menu page for the dashboard and opens it again, so it loads anew.</summary>
     public static async Task<string> ReopenAsync(AppFixture app, string menu, string shows)
@@ -249,13 +250,13 @@ public class AppJobTests2
 
     /// <summary>The shown views of kind T on the current page, read on the phone's main thread.</summary>
     public static List<T> Find<T>(AppFixture app) where T : Element => app.Phone.Main.Run(() =>
-        ((IVisualTreeElement)app.Phone.CurrentPage).GetVisualTreeDescendants().OfType<T>()
+        app.Phone.CurrentPage.GetVisualTreeDescendants().OfType<T>()
             .Where(x => x is not VisualElement v || v.IsVisible).ToList());
 
     /// <summary>The view of kind T inside the list item that shows <paramref name="text"/>.</summary>
     public static T Item<T>(AppFixture app, string text) where T : Element =>
         Find<View>(app).Where(x => x.Parent is CollectionView)
-            .First(x => ((IVisualTreeElement)x).GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == text))
+            .First(x => x.GetVisualTreeDescendants().OfType<Label>().Any(l => l.Text == text))
             .GetVisualTreeDescendants().OfType<T>().First();
 
     /// <summary>A service of part 005 on the API stand-in's side, logged in as the student, to see what the stand-in kept.</summary>

@@ -5,7 +5,7 @@ using static MobilnyStudent.Tests.App.AppJobTests2;
 
 namespace MobilnyStudent.Tests.App;
 
-/// <summary>The rules and error paths that jobs 9-16 rest on, through the app's start on the device stand-in.</summary>
+/// <summary>The rules and error paths that the help, finance, ID card and poll jobs rest on, through the app's start on the device stand-in.</summary>
 [Collection(AppCollection.Name)]
 public class AppRuleTests2
 {
