@@ -1,13 +1,13 @@
 using MobilnyStudent.Core.Services.Polls;
 using MobilnyStudent.Core.Services.Students.IdCards;
 using MobilnyStudent.Mobile.Services.Session;
-using static MobilnyStudent.Tests.App.AppJobTests2;
+using static MobilnyStudent.Tests.App.AppServicesAndSettingsJobTests;
 
 namespace MobilnyStudent.Tests.App;
 
 /// <summary>The rules and error paths that the help, finance, ID card and poll jobs rest on, through the app's start on the device stand-in.</summary>
 [Collection(AppCollection.Name)]
-public class AppRuleTests2
+public class AppServicesRuleTests
 {
     [Fact]
     public async Task Help_keeps_its_own_contact_and_questions_when_the_server_fails()

@@ -14,7 +14,7 @@ namespace MobilnyStudent.Tests.App;
 /// licence check by the fixture's own call.
 /// </summary>
 [Collection(AppCollection.Name)]
-public class AppJobTests2
+public class AppServicesAndSettingsJobTests
 {
     public const string Poll = "Ocena zajęć - semestr zimowy 2026/2027";
 
