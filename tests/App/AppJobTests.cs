@@ -1,6 +1,7 @@
 using MobilnyStudent.Core.Services.Session;
 using MobilnyStudent.Mobile.Services.Session;
 using MobilnyStudent.Mobile.ViewModels.Academies;
+using Plugin.Firebase.CloudMessaging;
 
 namespace MobilnyStudent.Tests.App;
 
@@ -105,9 +106,13 @@ public class AppJobTests
     public async Task Inbox_badge_counts_inbox_pushes_and_a_message_opens_read_with_its_attachment()
     {
         await using var app = await AppFixture.StartAsync();
-        await app.DashboardAsync();
         var session = app.Get<SessionWrapper>();
-        await AppFixture.UntilAsync(() => session.LastFirebaseTopic != null);
+        // A topic left on the phone by an earlier session is dropped at login.
+        await CrossFirebaseCloudMessaging.Device.SubscribeToTopicAsync("ACADEMY01_999");
+        session.LastFirebaseTopic = "ACADEMY01_999";
+        await app.DashboardAsync();
+        await AppFixture.UntilAsync(() => session.LastFirebaseTopic == "ACADEMY01_502");
+        Assert.DoesNotContain("ACADEMY01_999", CrossFirebaseCloudMessaging.Device.Topics);
         app.Phone.Push(session.LastFirebaseTopic!, "Grades", "Nowa ocena");
         app.Phone.Push(session.LastFirebaseTopic!, "Announcements", "Nowa wiadomość");
         app.Phone.OpenFlyout();
