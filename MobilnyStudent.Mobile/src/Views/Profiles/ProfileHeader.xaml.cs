@@ -90,41 +90,23 @@ public partial class ProfileHeader : ContentView
 
     public ProfileHeader() => InitializeComponent();
 
+    /// <summary>
+    /// The placeholder is applied to the stored value by coercion, which is re-run when
+    /// ShowUserBackgroundImagePlaceholder changes, so template bindings see what this returns.
+    /// </summary>
     public ImageSource UserBackgroundImage
     {
-        get
-        {
-            var userBackgroundImage = (ImageSource)GetValue(UserBackgroundImageProperty);
-
-            // The placeholder is also applied to the stored bindable value by coercion, which is
-            // re-run when ShowUserBackgroundImagePlaceholder changes, so template bindings see
-            // the same result as this getter.
-            if (userBackgroundImage == default && ShowUserBackgroundImagePlaceholder)
-            {
-                userBackgroundImage = ImageSource.FromFile("profile_background.jpg");
-            }
-
-            return userBackgroundImage;
-        }
+        get => (ImageSource)GetValue(UserBackgroundImageProperty);
         set => SetValue(UserBackgroundImageProperty, value);
     }
 
+    /// <summary>
+    /// Same rule as the background: a null avatar becomes the placeholder only while
+    /// ShowUserImagePlaceholder is true; otherwise it stays null and the template hides the avatar.
+    /// </summary>
     public ImageSource UserImage
     {
-        get
-        {
-            var userImage = (ImageSource)GetValue(UserImageProperty);
-
-            // Same rule as the background: a null avatar becomes the placeholder only while
-            // ShowUserImagePlaceholder is true; otherwise null is returned and the template hides
-            // the avatar.
-            if (userImage == default && ShowUserImagePlaceholder)
-            {
-                userImage = ImageSource.FromFile("avatar_placeholder.png");
-            }
-
-            return userImage;
-        }
+        get => (ImageSource)GetValue(UserImageProperty);
         set => SetValue(UserImageProperty, value);
     }
 

@@ -36,19 +36,9 @@ public partial class FlyoutHeader : ContentView
     /// </summary>
     public ImageSource Image
     {
-        get
-        {
-            var image = (ImageSource)GetValue(ImageProperty);
-            // The placeholder is also applied to the stored value by coercion, which is re-run
-            // when ShowImagePlaceholder changes, so template bindings see the same result.
-            if (image is null && ShowImagePlaceholder)
-            {
-                // A new file source is created on every read while the image is null and
-                // placeholders are allowed.
-                image = ImageSource.FromFile("avatar_placeholder.png");
-            }
-            return image;
-        }
+        // The placeholder is applied to the stored value by coercion, which is re-run when
+        // ShowImagePlaceholder changes, so template bindings see what this returns.
+        get => (ImageSource)GetValue(ImageProperty);
         set => SetValue(ImageProperty, value);
     }
 
