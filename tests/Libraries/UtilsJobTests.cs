@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using Autofac;
+using Common.Enums;
 using MimeKit;
 using TALDANO.Utils.Attributes;
 using TALDANO.Utils.Encryptions;
@@ -153,6 +154,7 @@ public class UtilsJobTests
         Assert.Null(new TakNieXNullableBooleanConverterUtils().ConvertToModel("X"));
         Assert.Equal("Prywatny adres", Rodzaj.Prywatny.GetDescription());
         Assert.Equal("Uczelniany", Rodzaj.Uczelniany.GetDescription());
+        Assert.Equal("Plan zajęć - tok", ReportNumber.DotnetPlanZajecListaZajecTok.GetDescription());
         Assert.Equal("U", Rodzaj.Uczelniany.GetValue<string>());
         Assert.Equal(Rodzaj.Uczelniany, EnumHelper.GetEnum<Rodzaj>("U"));
     }

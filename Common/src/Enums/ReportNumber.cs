@@ -147,13 +147,9 @@ namespace Common.Enums
         DotnetListaProw = 1059,
         [Description("Plan zajęć - prowadzący")]
         DotnetPlanZajecListaZajecProw = 1060,
-        /// <summary>
-        /// Descriptions here are matched to values by position in the file, not by name. Check the
-        /// name, the description and the value together when editing any of them.
-        /// </summary>
-        [Description("Plan zajęć - sala")]
-        DotnetPlanZajecListaZajecTok = 1061,
         [Description("Plan zajęć - tok")]
+        DotnetPlanZajecListaZajecTok = 1061,
+        [Description("Plan zajęć - sala")]
         DotnetPlanZajecListaZajecSala = 1062,
         [Description("Godziny wypracowane przez prow. za zakres dat - szczegółowy")]
         DotnetGodzinyWypracowanePrzezProwZaZakresDatSzczegolowy = 1063,
