@@ -148,6 +148,11 @@ public class AppJobTests
 
         app.Phone.Tap("16");
         await app.Phone.WaitForAsync("A / A204");
+        // Every day with classes is marked as the chosen one is; a day without classes is not.
+        var days = AppServicesAndSettingsJobTests.Find<Button>(app);
+        var marked = days.Single(x => x.Text == "16").BackgroundColor;
+        Assert.Equal(marked, days.Single(x => x.Text == "14").BackgroundColor);
+        Assert.NotEqual(marked, days.Single(x => x.Text == "15").BackgroundColor);
         app.Phone.Tap(">");
         await app.Phone.WaitForAsync("January 2027");
         await app.Phone.SettleAsync();

@@ -39,10 +39,8 @@ public partial class ClassScheduleView : ContentView
     {
         var resources = App.Current.Resources;
         // Throws if Model has not been bound when the calendar asks for a cell's appearance.
-        var date = Model.SelectedDate;
-
+        // Every day of the loaded month that has classes is marked.
         if (Model.Events
-            .Where(x => x.Date.Date == date.Date)
             .Any(x => x.Date.Date == e.Date.Date))
         {
             // If a colour key is missing from the app resources, the cell falls back to
