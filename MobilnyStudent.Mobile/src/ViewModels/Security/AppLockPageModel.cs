@@ -16,10 +16,18 @@ public partial class AppLockPageModel : ViewModelBase
         _logger = logger;
         _appLockService = appLockService;
 
-        // Unlocking returns to the previous page; the handler is attached for the life of this
-        // model and never removed.
-        _appLockService.Unlocked += async (_, _) => 
-            await UIService.Navigation.GoBackAsync();
+        _appLockService.Unlocked += OnUnlocked;
+    }
+
+    /// <summary>
+    /// Unlocking returns to the previous page. The service outlives this model, and every lock
+    /// screen gets a new one, so the handler removes itself: an earlier lock screen's model would
+    /// otherwise go back once more.
+    /// </summary>
+    async void OnUnlocked(object? sender, EventArgs e)
+    {
+        _appLockService.Unlocked -= OnUnlocked;
+        await UIService.Navigation.GoBackAsync();
     }
 
     [RelayCommand]
